@@ -1,0 +1,17 @@
+using DG.Tweening;
+using UnityEngine;
+
+/// <summary>
+/// Rocks the arrow 35 degrees about X from its starting angle and back, forever.
+/// </summary>
+public class NewBieSkillArrow : MonoBehaviour
+{
+    void Awake()
+    {
+        float a = transform.localEulerAngles.x - 35;
+
+        Vector3 b = new Vector3(a, transform.localEulerAngles.y, transform.localEulerAngles.z);
+
+        transform.DOLocalRotate(b, 0.5f).SetEase(Ease.InSine).SetLoops(-1, LoopType.Yoyo);
+    }
+}
