@@ -42,7 +42,7 @@ namespace Msg {
 
     /// <summary>Field number for the "type" field.</summary>
     public const int TypeFieldNumber = 1;
-    private global::Msg.TItemType type_ = global::Msg.TItemType.ItInvalid;
+    private global::Msg.TItemType type_ = global::Msg.TItemType.Ehero;
     /// <summary>
     ///道具类型
     /// </summary>
@@ -70,7 +70,7 @@ namespace Msg {
 
     /// <summary>Field number for the "status" field.</summary>
     public const int StatusFieldNumber = 3;
-    private global::Msg.TOwnStatus status_ = global::Msg.TOwnStatus.InvalidStatus;
+    private global::Msg.TOwnStatus status_ = global::Msg.TOwnStatus.Elocked;
     /// <summary>
     ///状态
     /// </summary>
@@ -148,7 +148,7 @@ namespace Msg {
 
     /// <summary>Field number for the "quality" field.</summary>
     public const int QualityFieldNumber = 8;
-    private global::Msg.TItemQuality quality_ = global::Msg.TItemQuality.NoColor;
+    private global::Msg.TItemQuality quality_ = global::Msg.TItemQuality.QualityCommon;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::Msg.TItemQuality Quality {
       get { return quality_; }
@@ -269,14 +269,14 @@ namespace Msg {
       int hash = 1;
       // Default values are skipped, just as WriteTo skips them, so a field at its default leaves
       // the hash unchanged. Hashing XORs the per-field hashes onto a start value of 1.
-      if (Type != global::Msg.TItemType.ItInvalid) hash ^= Type.GetHashCode();
+      if (Type != global::Msg.TItemType.Ehero) hash ^= Type.GetHashCode();
       if (Id != 0) hash ^= Id.GetHashCode();
-      if (Status != global::Msg.TOwnStatus.InvalidStatus) hash ^= Status.GetHashCode();
+      if (Status != global::Msg.TOwnStatus.Elocked) hash ^= Status.GetHashCode();
       if (Level != 0) hash ^= Level.GetHashCode();
       if (Nums != 0) hash ^= Nums.GetHashCode();
       if (TotalNums != 0) hash ^= TotalNums.GetHashCode();
       if (New != 0) hash ^= New.GetHashCode();
-      if (Quality != global::Msg.TItemQuality.NoColor) hash ^= Quality.GetHashCode();
+      if (Quality != global::Msg.TItemQuality.QualityCommon) hash ^= Quality.GetHashCode();
       if (Trophy != 0) hash ^= Trophy.GetHashCode();
       if (TrophyLevel != 0) hash ^= TrophyLevel.GetHashCode();
       if (HideMmr != 0) hash ^= HideMmr.GetHashCode();
@@ -293,9 +293,9 @@ namespace Msg {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
-      // Proto3 rules apply: a field at its default (ItInvalid, NoColor or 0) is not written at
+      // Proto3 rules apply: a field at its default (Ehero, Elocked, QualityCommon or 0) is not written at
       // all. A reader therefore cannot tell "unset" from "set to the default".
-      if (Type != global::Msg.TItemType.ItInvalid) {
+      if (Type != global::Msg.TItemType.Ehero) {
         // The raw tag equals field number times 8, so 16 is field 2 and 24 is field 3. The order
         // follows the field numbers and must match CalculateSize.
         output.WriteRawTag(8);
@@ -306,7 +306,7 @@ namespace Msg {
         // Int32 fields are written as varints, so a negative value takes 10 bytes on the wire.
         output.WriteInt32(Id);
       }
-      if (Status != global::Msg.TOwnStatus.InvalidStatus) {
+      if (Status != global::Msg.TOwnStatus.Elocked) {
         output.WriteRawTag(24);
         output.WriteEnum((int) Status);
       }
@@ -326,7 +326,7 @@ namespace Msg {
         output.WriteRawTag(56);
         output.WriteInt32(New);
       }
-      if (Quality != global::Msg.TItemQuality.NoColor) {
+      if (Quality != global::Msg.TItemQuality.QualityCommon) {
         output.WriteRawTag(64);
         output.WriteEnum((int) Quality);
       }
@@ -357,7 +357,7 @@ namespace Msg {
       // This must add up to exactly the bytes WriteTo emits. Field for field, it uses the same
       // default checks as WriteTo.
       int size = 0;
-      if (Type != global::Msg.TItemType.ItInvalid) {
+      if (Type != global::Msg.TItemType.Ehero) {
         // The single extra byte is the tag. That holds only because every field number here is at
         // most 15, so the tag fits one varint byte.
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Type);
@@ -365,7 +365,7 @@ namespace Msg {
       if (Id != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(Id);
       }
-      if (Status != global::Msg.TOwnStatus.InvalidStatus) {
+      if (Status != global::Msg.TOwnStatus.Elocked) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Status);
       }
       if (Level != 0) {
@@ -380,7 +380,7 @@ namespace Msg {
       if (New != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(New);
       }
-      if (Quality != global::Msg.TItemQuality.NoColor) {
+      if (Quality != global::Msg.TItemQuality.QualityCommon) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Quality);
       }
       if (Trophy != 0) {
@@ -409,13 +409,13 @@ namespace Msg {
       }
       // A field left at its default in the other item never overwrites this one. For example,
       // merging in Nums = 0 keeps the current Nums, so merge cannot reset a value to zero.
-      if (other.Type != global::Msg.TItemType.ItInvalid) {
+      if (other.Type != global::Msg.TItemType.Ehero) {
         Type = other.Type;
       }
       if (other.Id != 0) {
         Id = other.Id;
       }
-      if (other.Status != global::Msg.TOwnStatus.InvalidStatus) {
+      if (other.Status != global::Msg.TOwnStatus.Elocked) {
         Status = other.Status;
       }
       if (other.Level != 0) {
@@ -430,7 +430,7 @@ namespace Msg {
       if (other.New != 0) {
         New = other.New;
       }
-      if (other.Quality != global::Msg.TItemQuality.NoColor) {
+      if (other.Quality != global::Msg.TItemQuality.QualityCommon) {
         Quality = other.Quality;
       }
       if (other.Trophy != 0) {

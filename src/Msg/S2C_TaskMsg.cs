@@ -401,10 +401,11 @@ namespace Msg {
     /// <summary>Field number for the "awardType" field.</summary>
     public const int AwardTypeFieldNumber = 4;
     /// <summary>
-    /// Gold is this field's default. A Gold award is never written and reads back as Gold. As a
-    /// result, a Gold award and a reply with no award look the same on the wire.
+    /// Ehero, the enum's zero member, is this field's default. An Ehero award is never written and
+    /// reads back as Ehero. As a result, an Ehero award and a reply with no award look the same on
+    /// the wire.
     /// </summary>
-    private global::Msg.TItemType awardType_ = global::Msg.TItemType.Gold;
+    private global::Msg.TItemType awardType_ = global::Msg.TItemType.Ehero;
     /// <summary>
     /// 假如返回成功的话下面的数据会有效,前端可以据此更新相关的数据
     /// </summary>
@@ -507,7 +508,7 @@ namespace Msg {
       // Only a non-empty ErrStr counts toward the hash, matching how it is written.
       if (ErrStr.Length != 0) hash ^= ErrStr.GetHashCode();
       if (TaskIndex != 0) hash ^= TaskIndex.GetHashCode();
-      if (AwardType != global::Msg.TItemType.Gold) hash ^= AwardType.GetHashCode();
+      if (AwardType != global::Msg.TItemType.Ehero) hash ^= AwardType.GetHashCode();
       if (AwardNums != 0) hash ^= AwardNums.GetHashCode();
       if (CurGold != 0) hash ^= CurGold.GetHashCode();
       if (CurDust != 0) hash ^= CurDust.GetHashCode();
@@ -538,7 +539,7 @@ namespace Msg {
         output.WriteInt32(TaskIndex);
       }
       // Tag 32 is (field 4 << 3) | varint. The enum is written as its integer value.
-      if (AwardType != global::Msg.TItemType.Gold) {
+      if (AwardType != global::Msg.TItemType.Ehero) {
         output.WriteRawTag(32);
         output.WriteEnum((int) AwardType);
       }
@@ -581,7 +582,7 @@ namespace Msg {
       if (TaskIndex != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(TaskIndex);
       }
-      if (AwardType != global::Msg.TItemType.Gold) {
+      if (AwardType != global::Msg.TItemType.Ehero) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) AwardType);
       }
       if (AwardNums != 0) {
@@ -618,8 +619,8 @@ namespace Msg {
       if (other.TaskIndex != 0) {
         TaskIndex = other.TaskIndex;
       }
-      // An award type of Gold in the other reply counts as unset and leaves this one unchanged.
-      if (other.AwardType != global::Msg.TItemType.Gold) {
+      // An award type of Ehero (the zero member) in the other reply counts as unset and leaves this one unchanged.
+      if (other.AwardType != global::Msg.TItemType.Ehero) {
         AwardType = other.AwardType;
       }
       if (other.AwardNums != 0) {
@@ -744,10 +745,10 @@ namespace Msg {
     /// <summary>Field number for the "type" field.</summary>
     public const int TypeFieldNumber = 1;
     /// <summary>
-    /// Gold is the default for both Type and ConsumeType. An entry that sells Gold or costs Gold
-    /// leaves that field off the wire.
+    /// Ehero, the enum's zero member, is the default for both Type and ConsumeType. An entry that
+    /// sells or costs Ehero leaves that field off the wire.
     /// </summary>
-    private global::Msg.TItemType type_ = global::Msg.TItemType.Gold;
+    private global::Msg.TItemType type_ = global::Msg.TItemType.Ehero;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::Msg.TItemType Type {
       get { return type_; }
@@ -780,7 +781,7 @@ namespace Msg {
 
     /// <summary>Field number for the "consumeType" field.</summary>
     public const int ConsumeTypeFieldNumber = 4;
-    private global::Msg.TItemType consumeType_ = global::Msg.TItemType.Gold;
+    private global::Msg.TItemType consumeType_ = global::Msg.TItemType.Ehero;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::Msg.TItemType ConsumeType {
       get { return consumeType_; }
@@ -839,10 +840,10 @@ namespace Msg {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       int hash = 1;
-      if (Type != global::Msg.TItemType.Gold) hash ^= Type.GetHashCode();
+      if (Type != global::Msg.TItemType.Ehero) hash ^= Type.GetHashCode();
       if (Id != 0) hash ^= Id.GetHashCode();
       if (MaxNums != 0) hash ^= MaxNums.GetHashCode();
-      if (ConsumeType != global::Msg.TItemType.Gold) hash ^= ConsumeType.GetHashCode();
+      if (ConsumeType != global::Msg.TItemType.Ehero) hash ^= ConsumeType.GetHashCode();
       if (ConsumeNums != 0) hash ^= ConsumeNums.GetHashCode();
       if (IsBought != 0) hash ^= IsBought.GetHashCode();
       return hash;
@@ -857,7 +858,7 @@ namespace Msg {
     public void WriteTo(pb::CodedOutputStream output) {
       // Tags 8, 16, 24, 32, 40 and 48 are fields 1 to 6 with the varint wire type, which is (n <<
       // 3) | 0.
-      if (Type != global::Msg.TItemType.Gold) {
+      if (Type != global::Msg.TItemType.Ehero) {
         output.WriteRawTag(8);
         output.WriteEnum((int) Type);
       }
@@ -869,7 +870,7 @@ namespace Msg {
         output.WriteRawTag(24);
         output.WriteInt32(MaxNums);
       }
-      if (ConsumeType != global::Msg.TItemType.Gold) {
+      if (ConsumeType != global::Msg.TItemType.Ehero) {
         output.WriteRawTag(32);
         output.WriteEnum((int) ConsumeType);
       }
@@ -887,7 +888,7 @@ namespace Msg {
     public int CalculateSize() {
       int size = 0;
       // With every field at its default, the size is 0 and the entry serialises to an empty body.
-      if (Type != global::Msg.TItemType.Gold) {
+      if (Type != global::Msg.TItemType.Ehero) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Type);
       }
       if (Id != 0) {
@@ -896,7 +897,7 @@ namespace Msg {
       if (MaxNums != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(MaxNums);
       }
-      if (ConsumeType != global::Msg.TItemType.Gold) {
+      if (ConsumeType != global::Msg.TItemType.Ehero) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) ConsumeType);
       }
       if (ConsumeNums != 0) {
@@ -913,7 +914,7 @@ namespace Msg {
       if (other == null) {
         return;
       }
-      if (other.Type != global::Msg.TItemType.Gold) {
+      if (other.Type != global::Msg.TItemType.Ehero) {
         Type = other.Type;
       }
       if (other.Id != 0) {
@@ -922,7 +923,7 @@ namespace Msg {
       if (other.MaxNums != 0) {
         MaxNums = other.MaxNums;
       }
-      if (other.ConsumeType != global::Msg.TItemType.Gold) {
+      if (other.ConsumeType != global::Msg.TItemType.Ehero) {
         ConsumeType = other.ConsumeType;
       }
       if (other.ConsumeNums != 0) {
