@@ -1,0 +1,19 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Config;
+
+/// <summary>
+/// The skill info panel MainUIForm.EventskillInfo opens: the skill's icon.
+/// </summary>
+public class XSkillInfo : MonoBehaviour
+{
+	public Image mIcon;
+	[HideInInspector] public int mId;
+
+	public void UpdatePanelData(int id)
+	{
+		mId = id;
+		skill.Types.Record record = XRole._GetSkillRecordById(id);
+		mIcon.sprite = Resources.Load<Sprite>("Images/BattleImage/" + record.Name);
+	}
+}
