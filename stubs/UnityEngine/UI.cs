@@ -1,0 +1,103 @@
+// Stands in for the Unity engine's UI (UnityEngine.UI) and its event type (UnityEngine.Events):
+// the graphics hold their state and take part in EventSystem.RaycastAll; a Button runs onClick when
+// it receives a pointer click. Nothing is drawn or laid out.
+using System.Collections.Generic;
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+    public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
+
+    public class UnityEvent
+    {
+        readonly List<UnityAction> mCalls = new List<UnityAction>();
+
+        public void AddListener(UnityAction call) { mCalls.Add(call); }
+        public void RemoveAllListeners() { mCalls.Clear(); }
+        public void Invoke()
+        {
+            foreach (UnityAction call in mCalls.ToArray()) call();
+        }
+    }
+}
+
+namespace UnityEngine.UI
+{
+    using UnityEngine.Events;
+
+    public abstract class Graphic : UIBehaviour
+    {
+        [SerializeField] Color mColor = Color.white;
+        [SerializeField] bool mRaycastTarget = true;
+        [SerializeField] Material mMaterial;
+
+        public virtual Color color { get { return mColor; } set { mColor = value; } }
+        public virtual bool raycastTarget { get { return mRaycastTarget; } set { mRaycastTarget = value; } }
+        public virtual Material material { get { return mMaterial; } set { mMaterial = value; } }
+    }
+
+    public abstract class MaskableGraphic : Graphic { }
+
+    public class Image : MaskableGraphic
+    {
+        [SerializeField] Sprite mSprite;
+        [SerializeField] float mFillAmount = 1f;
+        [SerializeField] float mAlphaHitTestMinimumThreshold;
+
+        public Sprite sprite { get { return mSprite; } set { mSprite = value; } }
+        public float fillAmount { get { return mFillAmount; } set { mFillAmount = Mathf.Clamp01(value); } }
+        public float alphaHitTestMinimumThreshold { get { return mAlphaHitTestMinimumThreshold; } set { mAlphaHitTestMinimumThreshold = value; } }
+    }
+
+    public class RawImage : MaskableGraphic
+    {
+        [SerializeField] Rect mUVRect = new Rect(0, 0, 1, 1);
+
+        public Rect uvRect { get { return mUVRect; } set { mUVRect = value; } }
+    }
+
+    public class Text : MaskableGraphic
+    {
+        [SerializeField] string mText = "";
+
+        public virtual string text { get { return mText; } set { mText = value; } }
+    }
+
+    public class Selectable : UIBehaviour
+    {
+        [SerializeField] bool mInteractable = true;
+
+        public bool interactable { get { return mInteractable; } set { mInteractable = value; } }
+    }
+
+    public class Button : Selectable, IPointerClickHandler
+    {
+        public class ButtonClickedEvent : UnityEvent { }
+
+        ButtonClickedEvent mOnClick = new ButtonClickedEvent();
+
+        public ButtonClickedEvent onClick { get { return mOnClick; } set { mOnClick = value; } }
+
+        public virtual void OnPointerClick(PointerEventData eventData)
+        {
+            if (isActiveAndEnabled && interactable) mOnClick.Invoke();
+        }
+    }
+
+    public class Slider : Selectable { }
+
+    public class ScrollRect : UIBehaviour
+    {
+        [SerializeField] float mVerticalNormalizedPosition = 1f;
+
+        public float verticalNormalizedPosition { get { return mVerticalNormalizedPosition; } set { mVerticalNormalizedPosition = Mathf.Clamp01(value); } }
+    }
+
+    public class LayoutElement : UIBehaviour
+    {
+        [SerializeField] float mPreferredHeight = -1f;
+
+        public virtual float preferredHeight { get { return mPreferredHeight; } set { mPreferredHeight = value; } }
+    }
+}
