@@ -30,7 +30,7 @@ namespace UnityEngine
             foreach (MonoBehaviour b in sBehaviours.ToArray())
                 if (b.mAwoken && !b.mDestroyed && b.mGameObject.activeInHierarchy) Send(b, Message.OnApplicationQuit);
             foreach (GameObject root in sRoots.ToArray()) DestroyNow(root);
-            foreach (MonoBehaviour b in sBehaviours.ToArray()) DestroyNow(b.mGameObject);
+            Resources.Reset();
             sRoots.Clear();
             sBehaviours.Clear();
             sCoroutines.Clear();
@@ -42,7 +42,6 @@ namespace UnityEngine
             Input.Reset();
             Screen.width = 1920;
             Screen.height = 1080;
-            Resources.Reset();
             SceneManager.Reset();
             EventSystem.current = null;
         }

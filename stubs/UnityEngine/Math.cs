@@ -126,11 +126,10 @@ namespace UnityEngine
                 }
                 return new Vector3(Wrap(ex * Mathf.Rad2Deg), Wrap(ey * Mathf.Rad2Deg), Wrap(ez * Mathf.Rad2Deg));
             }
-            set { this = Euler(value); }
         }
         static float Wrap(float a)
         {
-            a %= 360f;
+            a = a % 360f + 0f;   // + 0 turns -0 into 0
             if (a < 0) a += 360f;
             return a >= 360f ? 0 : a;
         }

@@ -126,6 +126,7 @@ namespace UnityEngine
 
         internal static void Reset()
         {
+            foreach (Object o in sRegistered.Values) EngineHost.DestroyNow(o);
             sRegistered.Clear();
             sLoaded.Clear();
         }
@@ -133,7 +134,7 @@ namespace UnityEngine
 
     public struct LayerMask
     {
-        static readonly List<string> sNames = new List<string> { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "" };
+        static readonly List<string> sNames = new List<string> { "Default", "TransparentFX", "Ignore Raycast", null, "Water", "UI", null, null };
 
         // The built-in layers; any other name is the project's own layer and takes the next free
         // number from 8 the first time it is asked for.
@@ -225,6 +226,10 @@ namespace UnityEngine
         public void SetTexture(string name, Texture value) { mProperties[name] = value; }
         public void SetTextureScale(string name, Vector2 value) { mProperties[name + "_ST.scale"] = value; }
         public void SetTextureOffset(string name, Vector2 value) { mProperties[name + "_ST.offset"] = value; }
+        public Texture GetTexture(string name) { return Get(name, (Texture)null); }
+        public Vector2 GetTextureScale(string name) { return Get(name + "_ST.scale", new Vector2(1, 1)); }
+        public Vector2 GetTextureOffset(string name) { return Get(name + "_ST.offset", Vector2.zero); }
+        T Get<T>(string key, T unset) { object o; return mProperties.TryGetValue(key, out o) ? (T)o : unset; }
     }
 
     public class TextAsset : Object

@@ -51,6 +51,7 @@ namespace UnityEngine
         public void SetParent(Transform p, bool worldPositionStays)
         {
             if (!p) p = null; // a destroyed parent counts as none
+            if (ReferenceEquals(p, mParent)) return;
             GameObject go = mGameObject;
             bool was = go.activeInHierarchy;
             Vector3 pos = position, scale = lossyScale;
