@@ -12,11 +12,11 @@ namespace Lockstep
     {
         public GameObject mGameObject;
 
-        public ColliderType Shape { get; set; }
-        public int Layer { get; set; }
-        public Vector3d StartPosition3d { get; set; }
-        public Vector2d StartRotation { get; set; }
-        public bool IsDynamic { get; set; }
+        [field: SerializeField] public ColliderType Shape { get; set; }
+        [field: SerializeField] public int Layer { get; set; }
+        [field: SerializeField] public Vector3d StartPosition3d { get; set; }
+        [field: SerializeField] public Vector2d StartRotation { get; set; }
+        [field: SerializeField] public bool IsDynamic { get; set; }
 
         public bool Active { get; private set; }
         public Vector3d Position { get; private set; }

@@ -1,0 +1,125 @@
+using Lockstep;
+using UnityEngine;
+using Xunit;
+
+// The lockstep bodies (UnityLSBody) and the module under them, run by the engine stand-in.
+public class LockstepTests
+{
+    const long One = FixedMath.One;
+
+    class FirstFrameProbe : MonoBehaviour, IFirstFrame
+    {
+        public int mCalls;
+        public void OnFirstFrame() { mCalls++; }
+    }
+
+    [Fact]
+    public void InitializeActivatesTheBodyAndPlacesItsObject()
+    {
+        EngineHost.Reset();
+        GameObject go = new GameObject("Unit");
+        UnityLSBody unit = go.AddComponent<UnityLSBody>();
+
+        unit.Initialize(new Vector3d(3 * One, 7 * One + One / 2, One), new Vector2d(One, 0));
+        LSBody body = unit.InternalBody;
+        Assert.Same(go, body.mGameObject);
+        Assert.True(body.Active);
+        Assert.True(body.IsDynamic);
+        Assert.Equal(new Vector3d(3 * One, 7 * One + One / 2, One), body.Position);
+        Assert.Equal(new Vector2d(One, 0), body.Rotation);
+        Vector3 p = go.transform.position;
+        Assert.Equal((3f, 1f, 7.5f), (p.x, p.y, p.z));
+        Assert.Equal(90f, go.transform.eulerAngles.y, 3);
+    }
+
+    [Fact]
+    public void DeactivateDeactivatesAnActiveBody()
+    {
+        EngineHost.Reset();
+        UnityLSBody unit = new GameObject("Unit").AddComponent<UnityLSBody>();
+        unit.Initialize(new Vector3d(One, One, 0), new Vector2d(0, One));
+
+        unit.Deactivate();
+        Assert.False(unit.InternalBody.Active);
+    }
+
+    [Fact]
+    public void ResetPutsBodyAndObjectBackAtTheStart()
+    {
+        EngineHost.Reset();
+        GameObject go = new GameObject("Unit");
+        UnityLSBody unit = go.AddComponent<UnityLSBody>();
+        unit.Initialize(new Vector3d(2 * One, -3 * One, 0), new Vector2d(0, -One));
+        go.transform.position = new Vector3(9, 0, 9);
+        go.transform.eulerAngles = new Vector3(0, 45, 0);
+
+        unit.Reset();
+        Vector3 p = go.transform.position;
+        Assert.Equal((2f, 0f, -3f), (p.x, p.y, p.z));
+        Assert.Equal(180f, go.transform.eulerAngles.y, 3);
+        Assert.True(unit.InternalBody.Active);
+    }
+
+    // The start place comes from where the object stands: ground x/z into x/y, height into z,
+    // yaw 90 facing +x.
+    [Fact]
+    public void BuildLSBodyTakesItsStartPlaceFromTheObject()
+    {
+        EngineHost.Reset();
+        GameObject go = new GameObject("Wall");
+        go.transform.position = new Vector3(2.5f, 1f, -4.25f);
+        go.transform.eulerAngles = new Vector3(0, 90, 0);
+        UnityLSBody wall = go.AddComponent<UnityLSBody>();
+
+        wall.BuildLSBody(true);
+        LSBody body = wall.InternalBody;
+        Assert.Equal(new Vector3d(5 * One / 2, -17 * One / 4, One), body.StartPosition3d);
+        Assert.Equal(new Vector2d(One, 0), body.StartRotation);
+        Assert.False(body.IsDynamic);
+        Assert.False(body.Active);
+        Assert.Equal(-5, FixedMath.ToInt(body.StartPosition3d.y));
+
+        body.Initialize(false);
+        Assert.True(body.Active);
+        Assert.Equal(body.StartPosition3d, body.Position);
+    }
+
+    // As from a prefab: the copy's body keeps the shape, layer and start place, and belongs to the copy.
+    [Fact]
+    public void AnInstantiatedBodyKeepsItsBuildAndBelongsToTheCopy()
+    {
+        EngineHost.Reset();
+        GameObject prefab = new GameObject("Wall");
+        prefab.transform.position = new Vector3(4, 0, 6);
+        UnityLSBody wall = prefab.AddComponent<UnityLSBody>();
+        wall.InternalBody.Shape = ColliderType.AABox;
+        wall.InternalBody.Layer = 3;
+        wall.BuildLSBody(true);
+
+        GameObject copy = Object.Instantiate(prefab);
+        LSBody body = copy.GetComponent<UnityLSBody>().InternalBody;
+        Assert.NotSame(wall.InternalBody, body);
+        Assert.Same(copy, body.mGameObject);
+        Assert.Equal(ColliderType.AABox, body.Shape);
+        Assert.Equal(3, body.Layer);
+        Assert.Equal(new Vector3d(4 * One, 6 * One, 0), body.StartPosition3d);
+    }
+
+    [Fact]
+    public void DoFirstFrameRunsEachQueuedLiveBodyOnce()
+    {
+        EngineHost.Reset();
+        LockstepManager.MakesureInited();
+        FirstFrameProbe kept = new GameObject("Kept").AddComponent<FirstFrameProbe>();
+        FirstFrameProbe gone = new GameObject("Gone").AddComponent<FirstFrameProbe>();
+        LockstepManager.AddIFirstFrame(kept);
+        LockstepManager.AddIFirstFrame(gone);
+        Object.Destroy(gone.gameObject);
+        EngineHost.Step();
+
+        LockstepManager.DoFirstFrame();
+        LockstepManager.DoFirstFrame();
+        Assert.Equal(1, kept.mCalls);
+        Assert.Equal(0, gone.mCalls);
+    }
+}
