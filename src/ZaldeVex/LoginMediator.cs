@@ -1,0 +1,19 @@
+using System.Globalization;
+
+namespace ZaldeVex
+{
+    /// <summary>
+    /// The login screen's logic (only what the scripts call so far).
+    /// </summary>
+    public class LoginMediator
+    {
+        /// <summary>
+        /// Texts follow the device's language: Chinese, or English for any other.
+        /// </summary>
+        public static void InitLanguage()
+        {
+            bool chinese = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName == "zh";
+            Translator.Instance.mLanguage = chinese ? "ZhCn" : "En";
+        }
+    }
+}
