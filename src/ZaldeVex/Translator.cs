@@ -6,8 +6,7 @@ namespace ZaldeVex
 {
     /// <summary>
     /// Texts of the string_resource table by key, in the current language (the name of its column:
-    /// "En", "ZhCn", ...). A language with no text for a key falls back to English, and a key the
-    /// table lacks is shown as it is.
+    /// "En", "ZhCn", ...); a key the table lacks is shown as it is.
     /// </summary>
     public class Translator
     {
@@ -45,8 +44,7 @@ namespace ZaldeVex
                 return key;
             }
             FieldDescriptor field = string_resource.Types.Record.Descriptor.FindFieldByName(mLanguage);
-            string text = (string)field.Accessor.GetValue(rec);
-            return string.IsNullOrEmpty(text) ? rec.En : text;
+            return (string)field.Accessor.GetValue(rec);
         }
     }
 }
