@@ -13,9 +13,9 @@ using ZaldeVex.UIFormawork;
 // The game's framework, run through the first commit's scripts by the engine stand-in.
 public class FrameworkTests
 {
-    static void Click(GameObject go)
+    static void Send<T>(GameObject go, ExecuteEvents.EventFunction<T> function) where T : IEventSystemHandler
     {
-        ExecuteEvents.Execute(go, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
+        ExecuteEvents.Execute(go, new PointerEventData(EventSystem.current), function);
     }
 
     class Probe
@@ -112,7 +112,7 @@ public class FrameworkTests
         Assert.True(menu.gameObject.activeSelf);
         Assert.False(other.gameObject.activeSelf);
 
-        Click(menu.transform.Find("Bottom/SetBtn").gameObject);
+        Send(menu.transform.Find("Bottom/SetBtn").gameObject, ExecuteEvents.pointerClickHandler);
         TestPopForm pop = UnityEngine.Object.FindObjectOfType<TestPopForm>();
         Assert.NotNull(pop);
         Assert.Same(popUp, pop.transform.parent);
@@ -164,11 +164,6 @@ public class FrameworkTests
         Assert.Equal("Rebound", CfgMgr.GetRecordById(CfgMgr.GetTable<skill>(), 1).Name);
         // BulletData.Create reports a missing bullet by this null.
         Assert.Null(CfgMgr.GetRecordById(CfgMgr.GetTable<bullet>(), 999));
-    }
-
-    static void Send<T>(GameObject go, ExecuteEvents.EventFunction<T> function) where T : IEventSystemHandler
-    {
-        ExecuteEvents.Execute(go, new PointerEventData(EventSystem.current), function);
     }
 
     static void RegisterPrefab(string path, params Type[] components)
