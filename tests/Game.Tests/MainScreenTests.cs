@@ -21,6 +21,128 @@ public class MainScreenTests
         return go;
     }
 
+    static readonly string[] sTabs = { "ButtonBattle", "ButtonHero", "ButtonSkill", "ButtonSociall", "ButtonShop" };
+
+    // The main menu's five tabs in a row, 200 wide each from x = 0, with a full-screen
+    // EventSystem-driven canvas ("Canvas").
+    static MainMenu Menu(Transform canvas)
+    {
+        new GameObject("EventSystem").AddComponent<EventSystem>();
+        MainMenu menu = UI("Menu", canvas).AddComponent<MainMenu>();
+        menu.mMenuButtons = new MenuButton[sTabs.Length];
+        for (int i = 0; i < sTabs.Length; i++)
+        {
+            GameObject tab = UI(sTabs[i], menu.transform);
+            tab.AddComponent<Image>();
+            tab.transform.localPosition = new Vector3(i * 200, 0, 0);
+            ((RectTransform)tab.transform).sizeDelta = new Vector2(200, 100);
+            UI("uActive", tab.transform);
+            UI("uInActive", tab.transform);
+            UI("num", UI("promptBox", tab.transform).transform).AddComponent<Text>();
+            MenuButton button = tab.AddComponent<MenuButton>();
+            button.mIndex = i;
+            button.mMainMenu = menu;
+            menu.mMenuButtons[i] = button;
+        }
+        return menu;
+    }
+
+    static void AssertSelected(MainMenu menu, int index)
+    {
+        foreach (MenuButton b in menu.mMenuButtons)
+        {
+            Assert.Equal(b.mIndex == index, b.transform.Find("uActive").gameObject.activeSelf);
+            Assert.Equal(b.mIndex != index, b.transform.Find("uInActive").gameObject.activeSelf);
+        }
+    }
+
+    static PointerEventData Press(Vector2 at)
+    {
+        return new PointerEventData(EventSystem.current) { position = at };
+    }
+
+    [Fact]
+    public void TouchingAMenuTabSelectsItAndUnselectsTheOthers()
+    {
+        EngineHost.Reset();
+        MainMenu menu = Menu(UI("Canvas").transform);
+
+        ExecuteEvents.Execute(menu.mMenuButtons[2].gameObject, Press(Vector2.zero), ExecuteEvents.pointerDownHandler);
+        AssertSelected(menu, 2);
+        ExecuteEvents.Execute(menu.mMenuButtons[4].gameObject, Press(Vector2.zero), ExecuteEvents.pointerDownHandler);
+        AssertSelected(menu, 4);
+    }
+
+    // Canvas: the tabs, a plain button under the hero tab's spot, an unnamed panel over it, the
+    // hero panel's prompts (not taking raycasts while shown) and the full-screen blocker on top.
+    static PointerHandler Blocker(out MainMenu menu, out bool[] lowerPressed)
+    {
+        Transform canvas = UI("Canvas").transform;
+        GameObject lower = UI("Button", canvas);
+        lower.AddComponent<Image>();
+        lower.transform.localPosition = new Vector3(200, 0, 0);
+        bool[] pressed = new bool[1];
+        EventTriggerListener.Get(lower).onDown += () => pressed[0] = true;
+        lowerPressed = pressed;
+        menu = Menu(canvas);
+        GameObject panel = UI("Panel", canvas);
+        panel.AddComponent<Image>();
+        panel.transform.localPosition = new Vector3(200, 0, 0);
+
+        XPanelHero hero = UI("PanelHero", canvas).AddComponent<XPanelHero>();
+        hero.mimAckPrompt = UI("AckPrompt", hero.transform).AddComponent<Image>();
+        hero.mimHpPrompt = UI("HpPrompt", hero.transform).AddComponent<Image>();
+        hero.mimAckPrompt.raycastTarget = false;
+        hero.mimHpPrompt.raycastTarget = false;
+        hero.mboIsAckPrompt = true;
+        hero.mboIsHpPrompt = true;
+
+        GameObject go = UI("PointerHandler", canvas);
+        go.AddComponent<Image>();
+        ((RectTransform)go.transform).sizeDelta = new Vector2(4000, 4000);
+        PointerHandler handler = go.AddComponent<PointerHandler>();
+        handler.mXPanelHero = hero;
+        handler.mGoAckPrompt = hero.mimAckPrompt.gameObject;
+        handler.mGoHpPrompt = hero.mimHpPrompt.gameObject;
+        return handler;
+    }
+
+    [Fact]
+    public void BlockerHidesThePromptsPassesThePressToTheFirstNamedButtonUnderItAndHidesItself()
+    {
+        EngineHost.Reset();
+        MainMenu menu;
+        bool[] lowerPressed;
+        PointerHandler handler = Blocker(out menu, out lowerPressed);
+        XPanelHero hero = handler.mXPanelHero;
+
+        ExecuteEvents.Execute(handler.gameObject, Press(new Vector2(200, 0)), ExecuteEvents.pointerDownHandler);
+
+        AssertSelected(menu, 1);
+        Assert.False(lowerPressed[0]);
+        Assert.False(handler.mGoAckPrompt.activeSelf);
+        Assert.False(handler.mGoHpPrompt.activeSelf);
+        Assert.False(hero.mboIsAckPrompt || hero.mboIsHpPrompt);
+        Assert.True(hero.mimAckPrompt.raycastTarget && hero.mimHpPrompt.raycastTarget);
+        Assert.False(handler.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void BlockerStaysWhileAPromptIsStillFlagged()
+    {
+        EngineHost.Reset();
+        MainMenu menu;
+        bool[] lowerPressed;
+        PointerHandler handler = Blocker(out menu, out lowerPressed);
+        handler.mXPanelHero.mboIsAckPrompt = false;
+
+        handler.PassEvent(Press(new Vector2(800, 0)), ExecuteEvents.pointerDownHandler);
+
+        AssertSelected(menu, 4);
+        Assert.True(handler.gameObject.activeSelf);
+        Assert.False(handler.mXPanelHero.mimAckPrompt.raycastTarget);
+    }
+
     [Fact]
     public void OpenHintUpdateMakesMaskAndPromptUnderTheCanvasOnceAndReusesThemWithTheLatestUrl()
     {
