@@ -165,4 +165,25 @@ public class MainScreenTests
         Assert.True(hint.mGoMask.activeSelf);
         Assert.Equal("http://127.0.0.1/v2", hint.mUpdateUrl);
     }
+
+    [Fact]
+    public void TestLoadMeasuresFramesPerSecondOverRealTime()
+    {
+        EngineHost.Reset();
+        TestLoad load = new GameObject("TestLoad").AddComponent<TestLoad>();
+        var fps = typeof(TestLoad).GetField("f_fps", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        EngineHost.Run(1.1f, 0.04f);
+        Assert.Equal(25f, (float)fps.GetValue(load), 1);
+        EngineHost.Run(1.1f, 0.02f);
+        Assert.Equal(50f, (float)fps.GetValue(load), 1);
+    }
+
+    [Fact]
+    public void GetDesTakesTheBracesOffItsPlaceholders()
+    {
+        Assert.Equal("hp 100 in 3s", TestLoad.GetDes("hp {{100}} in {{3}}s"));
+        Assert.Equal("Deal 20 damage", TestLoad.GetDes("Deal {{20}} damage"));
+        Assert.Null(TestLoad.GetDes("no placeholder"));
+    }
 }
