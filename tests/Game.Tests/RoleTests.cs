@@ -1,0 +1,63 @@
+using System.IO;
+using Msg;
+using UnityEngine;
+using Xunit;
+using ZaldeVex;
+
+public class RoleTests
+{
+    [Fact]
+    public void HeroTrophyLevelBandsEndAtTheirMaxTrophy()
+    {
+        EngineHost.Reset();
+        // hero_trophy: level 1 up to 100, 2 up to 200, ... 5 up to 1000.
+        Assert.Equal(1, XRole.instance.GetHeroTrophyLevel(0));
+        Assert.Equal(1, XRole.instance.GetHeroTrophyLevel(100));
+        Assert.Equal(2, XRole.instance.GetHeroTrophyLevel(101));
+        Assert.Equal(5, XRole.instance.GetHeroTrophyLevel(5000));
+    }
+
+    [Fact]
+    public void LevelAndExpCrossALevelBoundary()
+    {
+        EngineHost.Reset();
+        int level, before, need;
+        // exp: level 1 needs 20, level 2 needs 50, ... level 5 (the last) needs 400.
+        XRole.instance.CalLevelAndExp(19, out level, out before, out need);
+        Assert.Equal((1, 19, 20), (level, before, need));
+        XRole.instance.CalLevelAndExp(20, out level, out before, out need);
+        Assert.Equal((2, 0, 50), (level, before, need));
+        XRole.instance.CalLevelAndExp(900, out level, out before, out need);
+        Assert.Equal((5, 530, 400), (level, before, need));
+    }
+
+    [Fact]
+    public void NotifySendsReachTheGameServer()
+    {
+        EngineHost.Reset();
+        StringWriter printed = new StringWriter();
+        GameServer server = new GameServer(0, printed);
+        try
+        {
+            XRole.instance.RoleInfo = new RoleInfo() { IsNewbie = 1, ExtendInfo = new RoleExtendInfo() { SettingData = new Settings() } };
+            bool ended = false;
+            Session.instance.StartCoroutine(ConnectionTests.Then(Session.instance.Connect("127.0.0.1", (short)server.Port), () => ended = true));
+            ConnectionTests.StepUntil(() => ended, server);
+            Assert.True(Session.instance.Connected);
+
+            XRole.instance.ServerSettings().AttackManual = 1;
+            XRole.instance.NotifyChangeServerSetting();
+            XRole.instance.NotifyChangeNewbieStatusN();
+            server.Poll();
+
+            string text = printed.ToString();
+            Assert.Contains("TheSettingUploadR { \"settingData\": { \"attackManual\": 1 } }", text);
+            Assert.Contains("TheChangeNewbieStatusN", text);
+            Assert.Equal(0, XRole.instance.RoleInfo.IsNewbie);
+        }
+        finally
+        {
+            server.Close();
+        }
+    }
+}
