@@ -9,6 +9,12 @@ public class MainUIForm : MonoBehaviour
 
     public Canvas mCanvas;
     public Camera mModelCamera;
+    public XPanelSkill mXPanelSkill;
+    public GameObject mXNavigator;
+
+    private GameObject mGoSkillInfo;
+    private GameObject mGoSkillInfoMask;
+    private XSkillInfo mXSkillInfo;
 
     void Awake()
     {
@@ -23,5 +29,22 @@ public class MainUIForm : MonoBehaviour
     {
         mCanvas.renderMode = RenderMode.ScreenSpaceCamera;
         mCanvas.worldCamera = mModelCamera;
+    }
+
+    /// <summary>
+    /// Opens the info panel of skill id over the canvas, behind it a mask; both are made the first
+    /// time and shown again after.
+    /// </summary>
+    public void EventskillInfo(int id)
+    {
+        if (mGoSkillInfo == null)
+        {
+            mGoSkillInfoMask = Instantiate(Resources.Load<GameObject>("UIForm/SkillInfoMask"), mCanvas.transform);
+            mGoSkillInfo = Instantiate(Resources.Load<GameObject>("UIForm/SkillInfo"), mCanvas.transform);
+            mXSkillInfo = mGoSkillInfo.GetComponent<XSkillInfo>();
+        }
+        mGoSkillInfoMask.SetActive(true);
+        mGoSkillInfo.SetActive(true);
+        mXSkillInfo.UpdatePanelData(id);
     }
 }

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Config;
+using ZaldeVex;
 
 /// <summary>
 /// The skill info panel MainUIForm.EventskillInfo opens: the skill's icon.
