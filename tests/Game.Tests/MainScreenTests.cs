@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using Msg;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
+using ZaldeVex;
 
 // The main screen's scripts (menu, pointer blocker, skill panel, team tiles, update prompt, test
 // screen) run by the engine stand-in in scenes built here as their prefabs would hold them.
@@ -164,6 +166,154 @@ public class MainScreenTests
         Assert.True(hint.gameObject.activeSelf);
         Assert.True(hint.mGoMask.activeSelf);
         Assert.Equal("http://127.0.0.1/v2", hint.mUpdateUrl);
+    }
+
+    // The role: skills 1..f in both formations, the next `owned` ones owned outside them, the next
+    // `unowned` ones not owned (ids from 1 up, at most the 12 skill records).
+    static void Role(int f, int owned, int unowned)
+    {
+        RoleExtendInfo extend = new RoleExtendInfo();
+        Formation formation = new Formation();
+        for (int id = 1; id <= f + owned + unowned; id++)
+        {
+            extend.Skills.Add(new Item { Type = TItemType.Eskill, Id = id, Level = 1, Quality = (TItemQuality)((id - 1) % 4), Status = id <= f + owned ? TOwnStatus.Eowned : TOwnStatus.EunLocked });
+            if (id <= f) formation.SkillIds.Add(id);
+        }
+        extend.Formations.Add(formation);
+        extend.Formations.Add(formation.Clone());
+        XRole.instance.RoleInfo = new RoleInfo { Id = 7, Name = "Ann", Trophy = 120, ExtendInfo = extend };
+    }
+
+    // The main form holding the navigator and the skill panel's groups (100 high), and the
+    // spawner with its card count text, upper, middle and lower grids, scroll list, bg (1000
+    // high) over bg/Image (2000 high), and its 21 points side by side under "Points".
+    static XSpawnSkillGrids SkillPanel()
+    {
+        GameObject card = UI("SkillCard");
+        card.AddComponent<XCard>();
+        UI("Card", card.transform).AddComponent<SkillCard>();
+        Prefab("Main/SkillCard", card);
+
+        GameObject canvas = UI("Canvas");
+        MainUIForm form = UI("MainUIForm", canvas.transform).AddComponent<MainUIForm>();
+        form.mCanvas = canvas.AddComponent<Canvas>();
+        form.mXNavigator = UI("Navigator", form.transform);
+        form.mXPanelSkill = UI("PanelSkill", form.transform).AddComponent<XPanelSkill>();
+        GameObject middle = UI("MiddleSkillGroup", form.mXPanelSkill.transform), down = UI("DownSkillGroup", form.mXPanelSkill.transform);
+        form.mXPanelSkill.mLayoutElement_MiddleSkillGroup = middle.AddComponent<LayoutElement>();
+        form.mXPanelSkill.mRectMiddleSkillGroup = (RectTransform)middle.transform;
+        form.mXPanelSkill.mLayoutElement_DownSkillGroup = down.AddComponent<LayoutElement>();
+        form.mXPanelSkill.mRectDownSkillGroup = (RectTransform)down.transform;
+        foreach (GameObject g in new[] { middle, down })
+        {
+            g.GetComponent<LayoutElement>().preferredHeight = 100;
+            ((RectTransform)g.transform).sizeDelta = new Vector2(900, 100);
+        }
+
+        XSpawnSkillGrids grids = UI("SkillGrids", form.transform).AddComponent<XSpawnSkillGrids>();
+        Transform t = grids.transform;
+        grids.mMainUIForm = form;
+        grids.mXPanelSkill = form.mXPanelSkill;
+        ((RectTransform)UI("bg", t).transform).sizeDelta = new Vector2(900, 1000);
+        ((RectTransform)UI("Image", t.Find("bg")).transform).sizeDelta = new Vector2(900, 2000);
+        grids.mTextCardNumber = UI("CardNumber", t).AddComponent<Text>();
+        grids.mUpSkillGrid1 = UI("UpSkillGrid1", t).transform;
+        grids.mUpSkillGrid2 = UI("UpSkillGrid2", t).transform;
+        grids.mMiddleSkillGrid_Move_Rect = (RectTransform)UI("MiddleMove", UI("MiddleGroup", t).transform).transform;
+        grids.mMiddleSkillGrid = UI("MiddleSkillGrid", grids.mMiddleSkillGrid_Move_Rect).transform;
+        grids.mDownSkillGrid_Move_Rect = (RectTransform)UI("DownMove", UI("DownGroup", t).transform).transform;
+        grids.mDownSkillGrid = UI("DownSkillGrid", grids.mDownSkillGrid_Move_Rect).transform;
+        grids.mTraWaitCollectSkill = UI("WaitCollectSkill", UI("WaitCollect", t).transform).transform;
+        grids.mScrollRect = UI("Scroll", t).AddComponent<ScrollRect>();
+        Transform points = UI("Points", t).transform;
+        for (int i = 0; i < 21; i++)
+        {
+            grids.mArrayPoint[i] = UI("Point" + i, points).transform;
+            grids.mArrayPoint[i].localPosition = new Vector3(i, -10 * i, 0);
+        }
+        return grids;
+    }
+
+    static float Height(LayoutElement group)
+    {
+        Assert.Equal(group.preferredHeight, ((RectTransform)group.transform).sizeDelta.y);
+        return group.preferredHeight;
+    }
+
+    [Fact]
+    public void SkillPanelCountsItsCardsSizesItsGroupsAndSpawnsACardPerSkillThenReturnsThem()
+    {
+        EngineHost.Reset();
+        Role(2, 6, 3);
+        XSpawnSkillGrids grids = SkillPanel();
+        XPanelSkill panel = grids.mXPanelSkill;
+        grids.mScrollRect.verticalNormalizedPosition = 0.3f;
+
+        grids.UpdatePanelData();
+
+        Assert.Equal("(8/11)", grids.mTextCardNumber.text);
+        Assert.Equal(710f, Height(panel.mLayoutElement_MiddleSkillGroup));
+        Assert.Equal(710f, grids.mMiddleSkillGrid_Move_Rect.sizeDelta.y);
+        Assert.Equal(355f, Height(panel.mLayoutElement_DownSkillGroup));
+        Assert.Equal(355f, grids.mDownSkillGrid_Move_Rect.sizeDelta.y);
+        Assert.Equal(1f, grids.mScrollRect.verticalNormalizedPosition);
+        XUiSkillManager manager = XUiSkillManager.instance;
+        // Owned ones best quality first (quality = (id - 1) % 4), then by id.
+        Assert.Equal(new[] { 4, 8, 3, 7, 6, 5 }, manager.mDicMiddleSkillGrid1.Keys);
+        Assert.Equal(new[] { 9, 10, 11 }, manager.mDicDownSkillCard.Keys);
+        foreach (var pair in manager.mDicMiddleSkillGrid1)
+        {
+            Assert.Equal(pair.Key, pair.Value.id);
+            Assert.Equal(1, pair.Value.mGroup);
+            Assert.Same(grids.mMainUIForm, pair.Value.mMainUIForm);
+            Assert.Same(grids.mMiddleSkillGrid, pair.Value.mXCard.transform.parent);
+            Assert.Same(grids.mScrollRect, pair.Value.mXCard.mScrollRect);
+            Assert.Equal(0, pair.Value.mXCard.mIntPosiion);
+            Assert.Equal(0.9f, pair.Value.mXCard.transform.localScale.x);
+        }
+        SkillCard lower = manager.mDicDownSkillCard[10];
+        Assert.Same(grids.mDownSkillGrid, lower.mXCard.transform.parent);
+        Assert.Equal(-1, lower.mGroup);
+        Assert.Equal(1, lower.mXCard.mIntPosiion);
+
+        grids.ClearData();
+        Assert.Empty(manager.mDicMiddleSkillGrid1);
+        Assert.Empty(manager.mDicDownSkillCard);
+        Assert.False(lower.mXCard.gameObject.activeSelf);
+
+        // Skill 10 is owned now: its card comes back from the cache into the middle grid.
+        XRole.instance.RoleInfo.ExtendInfo.Skills[9].Status = TOwnStatus.Eowned;
+        grids.UpdatePanelData();
+        Assert.Equal("(9/11)", grids.mTextCardNumber.text);
+        Assert.Same(lower, manager.mDicMiddleSkillGrid1[10]);
+        Assert.True(lower.mXCard.gameObject.activeSelf);
+        Assert.Same(grids.mMiddleSkillGrid, lower.mXCard.transform.parent);
+        Assert.Equal(1, lower.mGroup);
+        Assert.Equal(0, lower.mXCard.mIntPosiion);
+    }
+
+    // Rows of five cards, 355 high each: the middle group is sized from its second row on (1 to
+    // 5 cards leave it as it was), the lower group from its first; an empty group is hidden.
+    [Theory]
+    [InlineData(0, 6, 100f, 710f)]
+    [InlineData(5, 1, 100f, 355f)]
+    [InlineData(6, 5, 710f, 355f)]
+    [InlineData(11, 0, 1065f, 100f)]
+    public void SkillGroupsGrowByRowsOfFive(int owned, int unowned, float middleHeight, float downHeight)
+    {
+        EngineHost.Reset();
+        Role(0, owned, unowned);
+        XSpawnSkillGrids grids = SkillPanel();
+
+        grids.UpdatePanelData();
+
+        Assert.Equal(middleHeight, Height(grids.mXPanelSkill.mLayoutElement_MiddleSkillGroup));
+        Assert.Equal(downHeight, Height(grids.mXPanelSkill.mLayoutElement_DownSkillGroup));
+        Assert.Equal(owned > 0, grids.mMiddleSkillGrid.parent.parent.gameObject.activeSelf);
+        Assert.Equal(unowned > 0, grids.mDownSkillGrid.parent.parent.gameObject.activeSelf);
+        Assert.Equal(unowned > 0, grids.mTraWaitCollectSkill.parent.gameObject.activeSelf);
+        Assert.Equal(owned, grids.mMiddleSkillGrid.childCount);
+        Assert.Equal(unowned, grids.mDownSkillGrid.childCount);
     }
 
     [Fact]
