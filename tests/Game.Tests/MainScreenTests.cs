@@ -316,6 +316,89 @@ public class MainScreenTests
         Assert.Equal(unowned, grids.mDownSkillGrid.childCount);
     }
 
+    // Point 4 (the list's top edge) at y = -500, the others on the same column: distances are
+    // differences of y, ratios 1 - distance / 1000 (bg/Image is 1000 higher than bg).
+    static void Points(XSpawnSkillGrids grids)
+    {
+        float[] y = { 0, -300, -300, -100, -500, -700, -200, -450, -300, -450, -400, -600, -800, -100, -900, -500, -500, -500, -500, -400, -600 };
+        for (int i = 0; i < 21; i++) grids.mArrayPoint[i].localPosition = new Vector3(0, y[i], 0);
+    }
+
+    static void AssertRatios(SkillCard card, float min, float max)
+    {
+        Assert.Equal(min, card.mXCard.mMiddleSkillGroupMin, 4);
+        Assert.Equal(max, card.mXCard.mMiddleSkillGroupMax, 4);
+    }
+
+    [Fact]
+    public void SkillPanelRecordsEachCardsScrollRatiosAndPutsItsPointsBack()
+    {
+        EngineHost.Reset();
+        Role(2, 6, 3);
+        XSpawnSkillGrids grids = SkillPanel();
+        EngineHost.Step();
+        grids.UpdatePanelData();
+        XCard up1 = XSkillCardCache.Pool(1, grids.mUpSkillGrid1).GetComponent<XCard>();
+        XCard up2 = XSkillCardCache.Pool(2, grids.mUpSkillGrid2).GetComponent<XCard>();
+        Points(grids);
+
+        grids.ComputingDistance();
+        grids.RecordVNP();
+        Assert.Equal(0.7f, up1.mUpSkillGroup, 4);
+        Assert.Equal(0.7f, up2.mUpSkillGroup, 4);
+
+        grids.ComputingDistanceForDisappear();
+        grids.RecordVNPForDisappear();
+        List<SkillCard> middle = new List<SkillCard>(XUiSkillManager.instance.mDicMiddleSkillGrid1.Values);
+        for (int i = 0; i < 5; i++) AssertRatios(middle[i], 0.9f, 2f);
+        AssertRatios(middle[5], 0.8f, 0.8f);
+        foreach (SkillCard card in XUiSkillManager.instance.mDicDownSkillCard.Values) AssertRatios(card, 0.2f, 0.9f);
+
+        grids.Unparent();
+        Transform points = grids.transform.Find("Points");
+        for (int i = 0; i < 21; i++)
+        {
+            Transform p = grids.mArrayPoint[i];
+            Transform expected = i >= 11 && i <= 18 ? grids.mDownSkillGrid_Move_Rect
+                : i >= 2 && i <= 10 && i != 4 ? grids.mMiddleSkillGrid_Move_Rect
+                : i == 4 ? grids.mMainUIForm.transform
+                : i == 0 ? grids.mMainUIForm.mXNavigator.transform
+                : points;
+            Assert.Same(expected, p.parent);
+            if (expected != points) Assert.Equal(new Vector3(i, -10 * i, 0), p.localPosition);
+        }
+        Assert.Equal(new Vector2(0.5f, 0f), ((RectTransform)grids.mArrayPoint[4]).anchorMin);
+        Assert.Equal(new Vector2(0.5f, 0f), ((RectTransform)grids.mArrayPoint[4]).anchorMax);
+    }
+
+    // Middle cards take their row's ratios by five (rows 1-5 from points 3/2, 6/5, 8/7, 10/9,
+    // 20/19), lower cards likewise (12/11, 14/13, ...); Max is pinned to 2 past a point above the
+    // top edge by more than 100 (30 on the third row), kept when exactly at it, and a card past
+    // the 25th gets nothing.
+    [Fact]
+    public void CardRatiosGoByRowsOfFive()
+    {
+        EngineHost.Reset();
+        XSpawnSkillGrids grids = SkillPanel();
+        Points(grids);
+        XUiSkillManager manager = XUiSkillManager.instance;
+        for (int id = 1; id <= 32; id++)
+        {
+            SkillCard card = XSkillCardCache.Pool(id, id <= 26 ? grids.mMiddleSkillGrid : grids.mDownSkillGrid).transform.Find("Card").GetComponent<SkillCard>();
+            card.mXCard.mMiddleSkillGroupMin = card.mXCard.mMiddleSkillGroupMax = -1;
+            (id <= 26 ? manager.mDicMiddleSkillGrid1 : manager.mDicDownSkillCard).Add(id, card);
+        }
+
+        grids.ComputingDistanceForDisappear();
+        grids.RecordVNPForDisappear();
+
+        float[,] middle = { { 0.9f, 2f }, { 0.8f, 0.8f }, { 0.7f, 2f }, { 0.6f, 0.95f }, { 0.4f, -1f } };
+        for (int i = 0; i < 25; i++) AssertRatios(manager.mDicMiddleSkillGrid1[i + 1], middle[i / 5, 0], middle[i / 5, 1]);
+        AssertRatios(manager.mDicMiddleSkillGrid1[26], -1f, -1f);
+        for (int i = 0; i < 5; i++) AssertRatios(manager.mDicDownSkillCard[27 + i], 0.2f, 0.9f);
+        AssertRatios(manager.mDicDownSkillCard[32], 0.1f, 2f);
+    }
+
     [Fact]
     public void TestLoadMeasuresFramesPerSecondOverRealTime()
     {
