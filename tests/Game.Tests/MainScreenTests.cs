@@ -399,6 +399,155 @@ public class MainScreenTests
         AssertRatios(manager.mDicDownSkillCard[32], 0.1f, 2f);
     }
 
+    // The canvas with the main form, and as prefabs the skill info panel, its mask and the tip.
+    static Transform MainCanvas()
+    {
+        GameObject canvas = UI("Canvas");
+        MainUIForm form = UI("MainUIForm", canvas.transform).AddComponent<MainUIForm>();
+        form.mCanvas = canvas.AddComponent<Canvas>();
+        Prefab("UIForm/SkillInfoMask", UI("SkillInfoMask"));
+        GameObject info = Prefab("UIForm/SkillInfo", UI("SkillInfo"));
+        info.AddComponent<XSkillInfo>().mIcon = UI("Icon", info.transform).AddComponent<Image>();
+        GameObject tip = Prefab("Main/TipsText", UI("TipsText"));
+        tip.AddComponent<Text>();
+        tip.AddComponent<CanvasGroup>();
+        return canvas.transform;
+    }
+
+    static XNewSkillItem SkillItem(Transform parent)
+    {
+        GameObject go = UI("SkillItem", parent);
+        go.SetActive(false);
+        XNewSkillItem item = go.AddComponent<XNewSkillItem>();
+        Transform t = go.transform;
+        item.mBtn = go.AddComponent<Button>();
+        item.mBg1 = UI("Bg1", t).AddComponent<Image>();
+        item.mBg2 = UI("Bg2", t).AddComponent<Image>();
+        item.mIcon = UI("Icon", t).AddComponent<Image>();
+        item.mLvBg = UI("LvBg", t).AddComponent<Image>();
+        item.mLv = UI("Lv", item.mLvBg.transform).AddComponent<Text>();
+        Transform slider = UI("SliderBox", t).transform;
+        item.mSlider = UI("Slider", slider).AddComponent<Image>();
+        item.mImaSlider = UI("SliderFill", slider).AddComponent<Image>();
+        item.mSliderText = UI("SliderText", slider).AddComponent<Text>();
+        item.mImaArrow = UI("Arrow", t).AddComponent<Image>();
+        item.mRectArrow = (RectTransform)item.mImaArrow.transform;
+        item.mRectLevelUpPanel = (RectTransform)UI("LevelUpPanel", t).transform;
+        item.mLockNum = UI("LockNum", UI("LockBox", t).transform).AddComponent<Text>();
+        item.mImPromptAdvanced = UI("PromptAdvanced", t).AddComponent<Image>();
+        go.SetActive(true);
+        return item;
+    }
+
+    static XRole.SkillData Skill(int id)
+    {
+        List<XRole.SkillData> all = XRole.instance.GetOwnedSkillDatas(0, false);
+        all.AddRange(XRole.instance.GetUnownedSkillDatas());
+        return all.Find(d => d.mItem.Id == id);
+    }
+
+    static void Click(Component c)
+    {
+        ExecuteEvents.Execute(c.gameObject, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
+    }
+
+    static string Sprite(Image image) { return image.sprite == null ? null : image.sprite.name; }
+
+    [Fact]
+    public void SkillItemShowsProgressLevelUpLoopAdvancePromptAndOpensTheSkillInfoOrTheLevelTip()
+    {
+        EngineHost.Reset();
+        Role(0, 2, 1);
+        XRole.SkillData owned = Skill(2), locked = Skill(3);
+        owned.mItem.Level = 5;
+        owned.mItem.Nums = 60;
+        XRole.instance.RoleInfo.EpicGem = 10;
+        Transform canvas = MainCanvas();
+        XNewSkillItem view = SkillItem(canvas);
+        Vector3 promptRest = view.mImPromptAdvanced.transform.localPosition;
+
+        view.RefreshInterfaceInfo(owned, 2, false, owned.mItem);
+
+        Assert.Equal("60/50", view.mSliderText.text);
+        Assert.Equal(1f, view.mSlider.fillAmount);
+        Assert.Equal(string.Format(Translator.Instance.GetText("LEVEL_N"), 5), view.mLv.text);
+        Assert.Equal("card_canLevelUp", Sprite(view.mImaArrow));
+        Assert.Equal("card_canSlider", Sprite(view.mImaSlider));
+        Assert.Equal("shop_Gem", Sprite(view.mBg1));
+        Assert.Equal("card_1", Sprite(view.mBg2));
+        Assert.Equal("Double", Sprite(view.mIcon));
+        Assert.True(view.mImPromptAdvanced.gameObject.activeSelf);
+        Assert.Equal("card_ArrowDown2", Sprite(view.mImPromptAdvanced));
+        Assert.False(view.mLockNum.transform.parent.gameObject.activeSelf);
+        EngineHost.Run(0.5f);
+        Assert.True(view.mBoolIsOpenAnimation);
+        Assert.NotEqual(0f, view.mRectLevelUpPanel.sizeDelta.x);
+        Assert.NotEqual(promptRest.y, view.mImPromptAdvanced.transform.localPosition.y);
+        EngineHost.Run(0.6f);
+        Assert.NotEqual(new Vector2(100, 100), view.mRectArrow.sizeDelta);
+
+        Click(view.mBtn);
+        XSkillInfo info = canvas.GetComponentInChildren<XSkillInfo>();
+        Assert.Equal(2, info.mId);
+        Assert.Equal("Double", Sprite(info.mIcon));
+        Assert.True(canvas.Find("SkillInfoMask(Clone)").gameObject.activeSelf);
+
+        view.RefreshInterfaceInfo(locked, 4, true, locked.mItem);
+
+        Assert.Equal("0/2", view.mSliderText.text);
+        Assert.Equal(0f, view.mSlider.fillAmount);
+        Assert.Equal(string.Format(Translator.Instance.GetText("LEVEL_N"), 1), view.mLv.text);
+        Assert.Equal("Critical_gray", Sprite(view.mIcon));
+        Assert.Equal("newHeroBgGray", Sprite(view.mBg1));
+        Assert.Equal("cardBgGray", Sprite(view.mBg2));
+        string needLevel = string.Format(Translator.Instance.GetText("NEED_LEVEL"), 4);
+        Assert.Equal(needLevel, view.mLockNum.text);
+        Assert.True(view.mLockNum.transform.parent.gameObject.activeSelf);
+        Assert.False(view.mSlider.transform.parent.gameObject.activeSelf);
+        Assert.False(view.mLvBg.gameObject.activeSelf);
+        Assert.False(view.mImaArrow.gameObject.activeSelf);
+        Assert.False(view.mImPromptAdvanced.gameObject.activeSelf);
+        Assert.False(view.mBoolIsOpenAnimation);
+        Assert.Equal(new Vector2(100, 100), view.mRectArrow.sizeDelta);
+        Vector3 promptStopped = view.mImPromptAdvanced.transform.localPosition;
+        EngineHost.Run(1.1f);
+        Assert.Equal(new Vector2(100, 100), view.mRectArrow.sizeDelta);
+        Assert.Equal(promptStopped, view.mImPromptAdvanced.transform.localPosition);
+
+        Click(view.mBtn);
+        Assert.Equal(needLevel, canvas.Find("TipsText(Clone)").GetComponent<Text>().text);
+        Assert.Equal(2, info.mId);
+    }
+
+    // The level-up loop runs once the pieces reach the level's need; the advance prompt shows from
+    // the quality's advance level below the top quality, and bobs when the gems of the card's
+    // quality (rare for common, epic for rare) reach the advance price.
+    [Theory]
+    [InlineData(2, 4, 19, 100, 100, false, false, false)]
+    [InlineData(2, 5, 50, 100, 9, true, true, false)]
+    [InlineData(1, 3, 0, 5, 0, false, true, true)]
+    [InlineData(4, 2, 4, 100, 100, true, false, false)]
+    public void SkillItemLoopAndAdvancePromptFollowPiecesLevelAndGems(int id, int level, int nums, int rareGem, int epicGem, bool loop, bool prompt, bool bob)
+    {
+        EngineHost.Reset();
+        Role(0, 4, 0);
+        XRole.SkillData data = Skill(id);
+        data.mItem.Level = level;
+        data.mItem.Nums = nums;
+        XRole.instance.RoleInfo.RareGem = rareGem;
+        XRole.instance.RoleInfo.EpicGem = epicGem;
+        XNewSkillItem view = SkillItem(MainCanvas());
+        float rest = view.mImPromptAdvanced.transform.localPosition.y;
+
+        view.RefreshInterfaceInfo(data, 1, false, data.mItem);
+        EngineHost.Run(0.25f);
+
+        Assert.Equal(loop, view.mBoolIsOpenAnimation);
+        Assert.Equal(loop ? "card_canLevelUp" : "card_notLevelUp", Sprite(view.mImaArrow));
+        Assert.Equal(prompt, view.mImPromptAdvanced.gameObject.activeSelf);
+        Assert.Equal(bob, rest != view.mImPromptAdvanced.transform.localPosition.y);
+    }
+
     [Fact]
     public void TestLoadMeasuresFramesPerSecondOverRealTime()
     {
