@@ -548,6 +548,136 @@ public class MainScreenTests
         Assert.Equal(bob, rest != view.mImPromptAdvanced.transform.localPosition.y);
     }
 
+    // Heroes: 1 owned (level 3), 2 not owned with two trial cards, 3 locked.
+    static void Heroes(int curHero)
+    {
+        Role(0, 0, 0);
+        RoleInfo role = XRole.instance.RoleInfo;
+        role.CurHero = curHero;
+        role.ExtendInfo.Heroes.Add(new Item { Id = 1, Level = 3, Quality = TItemQuality.QualityCommon, Status = TOwnStatus.Eowned });
+        role.ExtendInfo.Heroes.Add(new Item { Id = 2, Level = 1, Quality = TItemQuality.QualityRare, Status = TOwnStatus.EunLocked, TrialCardNum = 2 });
+        role.ExtendInfo.Heroes.Add(new Item { Id = 3, Level = 1, Quality = TItemQuality.QualityEpic, Status = TOwnStatus.Elocked });
+        Translator.Instance.mLanguage = "En";
+    }
+
+    [Fact]
+    public void TeamSlotShowsTheLocalPlayerAnEmptySlotOrAMemberWithTheReadyMarker()
+    {
+        EngineHost.Reset();
+        Heroes(2);
+        GameObject go = UI("HeroItem");
+        XNewOrganizeTeamHeroItem slot = go.AddComponent<XNewOrganizeTeamHeroItem>();
+        slot.mName = UI("Name", UI("NameBox", go.transform).transform).AddComponent<Text>();
+        slot.mArrow = UI("Arrow", go.transform).AddComponent<Image>();
+        slot.mHeroIcon = UI("Icon", go.transform).AddComponent<Image>();
+        GameObject nameBox = slot.mName.transform.parent.gameObject;
+
+        slot.RefreshInterfaceInfo(true);
+        Assert.Equal("iconHero2", Sprite(slot.mHeroIcon));      // on trial cards
+        Assert.Equal("Ann", slot.mName.text);
+        Assert.Equal(7L, slot.mLongRoleId);
+        Assert.Equal(0f, slot.mArrow.color.a);
+        XRole.instance.RoleInfo.CurHero = 3;                     // locked: the first owned one
+        slot.RefreshInterfaceInfo(true);
+        Assert.Equal("iconHero1", Sprite(slot.mHeroIcon));
+
+        slot.RefreshInterfaceInfo(false);
+        Assert.False(nameBox.activeSelf);
+        Assert.Equal("teamEmpty", Sprite(slot.mHeroIcon));
+        Assert.Equal(0f, slot.mArrow.color.a);
+
+        slot.RefreshInterfaceInfo(new RoleBriefInfo { Id = 9, Name = "Bo", HeroId = 3, RoomState = TRoomState.ErsReady });
+        Assert.True(nameBox.activeSelf);
+        Assert.Equal("iconHero3", Sprite(slot.mHeroIcon));
+        Assert.Equal("Bo", slot.mName.text);
+        Assert.Equal(9L, slot.mLongRoleId);
+        Assert.Equal(1f, slot.mArrow.color.a);
+        slot.RefreshInterfaceInfo(new RoleBriefInfo { Id = 9, Name = "Bo", HeroId = 3, RoomState = TRoomState.ErsUnReady });
+        Assert.Equal(0f, slot.mArrow.color.a);
+    }
+
+    static XNewOrganizeTeamSelectItem SelectItem(Transform parent)
+    {
+        GameObject go = UI("SelectItem", parent);
+        go.AddComponent<Image>();
+        XNewOrganizeTeamSelectItem tile = go.AddComponent<XNewOrganizeTeamSelectItem>();
+        tile.mBtn = go.AddComponent<Button>();
+        tile.mBg = UI("Bg", go.transform).AddComponent<Image>();
+        tile.mIcon = UI("Icon", go.transform).AddComponent<Image>();
+        tile.mLv = UI("Lv", go.transform).AddComponent<Text>();
+        tile.mSelectBg = UI("SelectBg", go.transform);
+        tile.mTrial = UI("Trial", go.transform).AddComponent<Text>();
+        tile.mUnlockNum = UI("UnlockNum", UI("UnlockBox", go.transform).transform).AddComponent<Text>();
+        return tile;
+    }
+
+    // A team-select tile is usable for an owned hero or one with trial cards left (showing them),
+    // else greyed with the reason: not owned, or the trophies that unlock it.
+    [Theory]
+    [InlineData(1, "Lv.3", null, true)]
+    [InlineData(2, "Lv.1", "Trials left: 2", true)]
+    [InlineData(3, "Unlocks at 300 trophies", null, false)]
+    [InlineData(4, "Not owned", null, false)]
+    public void TeamSelectTileIsUsableOrGreyedByItsHerosState(int hero, string lv, string trial, bool usable)
+    {
+        EngineHost.Reset();
+        Heroes(1);
+        Item item = hero == 4 ? new Item { Id = 2, Level = 1, Quality = TItemQuality.QualityRare, Status = TOwnStatus.EunLocked } : XRole.instance.GetHeroData(hero).mItem;
+        XNewOrganizeTeamSelectItem tile = SelectItem(null);
+        tile.mIcon.material = tile.mBg.material = Resources.Load<Material>("Materials/Gray");
+
+        tile.RefreshInterfaceInfo(item);
+
+        Assert.Equal(item.Id, tile.mId);
+        Assert.Equal("iconHero_" + item.Id, Sprite(tile.mIcon));
+        Assert.Equal(new[] { "shop_DailyGood_bg", "shop_Gem", "shop_BoxBg" }[item.Id - 1], Sprite(tile.mBg));
+        Assert.Equal(lv, tile.mLv.text);
+        Assert.Equal(trial != null, tile.mTrial.gameObject.activeSelf);
+        if (trial != null) Assert.Equal(trial, tile.mTrial.text);
+        Assert.Equal(usable, tile.mIfCanUse);
+        Assert.Equal(usable ? null : "Gray", tile.mIcon.material == null ? null : tile.mIcon.material.name);
+        Assert.Equal(usable ? null : "Gray", tile.mBg.material == null ? null : tile.mBg.material.name);
+        Assert.Equal(usable, tile.mSelectBg.activeSelf);
+    }
+
+    [Fact]
+    public void HeroListTileOpensTheHeroFormForAnOwnedHeroOrTellsTheTrophiesThatUnlockIt()
+    {
+        EngineHost.Reset();
+        Heroes(1);
+        Transform canvas = MainCanvas();
+        GameObject prefab = Prefab("UIForms/HeroUIForm", UI("HeroUIForm"));
+        HeroUIForm heroForm = prefab.AddComponent<HeroUIForm>();
+        heroForm.mIcon = UI("Icon", prefab.transform).AddComponent<Image>();
+        heroForm.mName = UI("Name", prefab.transform).AddComponent<Text>();
+        heroForm.mLv = UI("Lv", prefab.transform).AddComponent<Text>();
+        XNewOrganizeTeamSelectItem tile = SelectItem(canvas);
+
+        tile.RefreshInterfaceInfo(XRole.instance.GetHeroData(3).mItem, true);
+        Assert.Equal("iconHero_Grey_3", Sprite(tile.mIcon));
+        Assert.Equal("newHeroBgGray", Sprite(tile.mBg));
+        Assert.False(tile.mLv.gameObject.activeSelf);
+        Assert.True(tile.mUnlockNum.transform.parent.gameObject.activeSelf);
+        Assert.Equal("300", tile.mUnlockNum.text);
+        Click(tile.mBtn);
+        GameObject tip = canvas.Find("TipsText(Clone)").gameObject;
+        Assert.Equal("Unlocks at 300 trophies", tip.GetComponent<Text>().text);
+        Assert.Null(canvas.GetComponentInChildren<HeroUIForm>());
+
+        tip.SetActive(false);
+        tile.RefreshInterfaceInfo(XRole.instance.GetHeroData(1).mItem, true);
+        Assert.True(tile.mLv.gameObject.activeSelf);
+        Assert.False(tile.mUnlockNum.transform.parent.gameObject.activeSelf);
+        Assert.Equal("Lv.3", tile.mLv.text);
+        Click(tile.mBtn);
+        Assert.False(tip.activeSelf);
+        HeroUIForm form = canvas.GetComponentInChildren<HeroUIForm>();
+        Assert.Equal(1, form.mId);
+        Assert.Equal("iconHero1", Sprite(form.mIcon));
+        Assert.Equal("Archer", form.mName.text);
+        Assert.Equal("Lv.3", form.mLv.text);
+    }
+
     [Fact]
     public void TestLoadMeasuresFramesPerSecondOverRealTime()
     {
