@@ -127,7 +127,7 @@ public class BattleEndPopUIForm : MonoBehaviour
         // Tapping back and the Update timeout follow the same path. mIsClick stops the hero
         // animation timers from being scheduled, and DestroyAll cancels every vp_Timer that is
         // still pending.
-        EventTriggerListener.Get(mBackMianScene.gameObject).onClick += delegate (GameObject go)
+        EventTriggerListener.Get(mBackMianScene.gameObject).onClick += delegate ()
         {
             AudioController.Play("Sfx_button");
             mIsClick = true;
@@ -152,14 +152,14 @@ public class BattleEndPopUIForm : MonoBehaviour
         BattleManager.instance.ShowEndCamera(true);
         mCanvas.GetComponent<Canvas>().renderMode = RenderMode.ScreenSpaceCamera;
         mCanvas.GetComponent<Canvas>().worldCamera = BattleManager.instance.mBattleCamera;
-        // Only SingleN ends with the ranking visible. Every other mode, StarN included, ends with
+        // Only Survive ends with the ranking visible. Every other mode, StarN included, ends with
         // it hidden, because the second check runs after the first one.
         if (BattleManager.instance.BattleMode !=TBattleMode.StarN)//单排
         {
             mRankingBg.gameObject.SetActive(false);
             mRankingText.gameObject.SetActive(false);
         }
-        if (BattleManager.instance.BattleMode == TBattleMode.SingleN)
+        if (BattleManager.instance.BattleMode == TBattleMode.Survive)
         {
             mRankingBg.gameObject.SetActive(true);
             mRankingText.gameObject.SetActive(true);
