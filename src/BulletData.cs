@@ -122,12 +122,10 @@ public class BulletData
         data.mTargetID = targetID;
         data.mBulletID = bulletID;
         data.mBlowScale100 = blowScale100;
-        // This runs before mRepeatIndex is assigned, so the repeat penalty uses the field's value
-        // at this point, which is 0 for a new instance.
-        data.InitOriginalDamageValue();
-
         data.mRepeatIndex = repeatIndex;
         data.mRepeatNums = repeatNums;
+        // Runs after mRepeatIndex is assigned, so the repeat penalty applies.
+        data.InitOriginalDamageValue();
 
         data.mRecord = CfgMgr.GetRecordById(CfgMgr.GetTable<bullet>(), bulletID);
         // A missing config record returns null, so callers must check the result.

@@ -84,8 +84,8 @@ public class LockstepLocalServer : MonoSingleton<LockstepLocalServer>
 
     bool IsWaitEnd()
     {
-        // Train mode never waits for an end request, so commands are always accepted there.
-        if (mBattleInfo.Mode == Msg.BattleMode.Train)
+        // The newbie guide never waits for an end request, so commands are always accepted there.
+        if (mBattleInfo.Mode == Msg.TBattleMode.NewbieGuide)
         {
             return false;
         }
