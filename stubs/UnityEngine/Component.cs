@@ -1,4 +1,4 @@
-// Stands in for the Unity engine's Component, Behaviour and MonoBehaviour, coroutines and the script
+// Stands in for the Unity engine's Component and MonoBehaviour, coroutines and the script
 // attributes. The life cycle messages are run by EngineHost.
 using System;
 using System.Collections;
@@ -20,15 +20,16 @@ namespace UnityEngine
         }
 
         public T GetComponent<T>() { return mGameObject.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return mGameObject.GetComponent(type); }
-        public T[] GetComponents<T>() { return mGameObject.GetComponents<T>(); }
-        public T GetComponentInChildren<T>(bool includeInactive = false) { return mGameObject.GetComponentInChildren<T>(includeInactive); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return mGameObject.GetComponentsInChildren<T>(includeInactive); }
+        public T GetComponentInChildren<T>() { return mGameObject.GetComponentInChildren<T>(); }
+        public T[] GetComponentsInChildren<T>() { return mGameObject.GetComponentsInChildren<T>(); }
     }
 
-    public class Behaviour : Component
+    public class MonoBehaviour : Component
     {
         [SerializeField] bool mEnabled = true;
+        internal bool mAwoken;
+        internal bool mStarted;
+        internal bool mOnEnabled;
 
         public bool enabled
         {
@@ -37,23 +38,15 @@ namespace UnityEngine
             {
                 if (mEnabled == value) return;
                 mEnabled = value;
-                MonoBehaviour b = this as MonoBehaviour;
-                if (b != null && b.mAwoken && mGameObject.activeInHierarchy)
+                if (mAwoken && mGameObject.activeInHierarchy)
                 {
-                    if (value) EngineHost.Enable(b);
-                    else EngineHost.Disable(b);
+                    if (value) EngineHost.Enable(this);
+                    else EngineHost.Disable(this);
                 }
             }
         }
 
         public bool isActiveAndEnabled { get { return mEnabled && !mDestroyed && mGameObject != null && mGameObject.activeInHierarchy; } }
-    }
-
-    public class MonoBehaviour : Behaviour
-    {
-        internal bool mAwoken;
-        internal bool mStarted;
-        internal bool mOnEnabled;
 
         // Runs the routine at once up to its first yield; it stops when this object is deactivated
         // or destroyed.
@@ -70,48 +63,26 @@ namespace UnityEngine
             return c;
         }
 
-        public void StopCoroutine(Coroutine routine)
-        {
-            if (routine != null) routine.mDone = true;
-        }
-
-        public void StopCoroutine(IEnumerator routine)
-        {
-            foreach (Coroutine c in EngineHost.sCoroutines)
-                if (c.mOwner == this && c.mRoutine == routine) c.mDone = true;
-        }
-
-        public void StopAllCoroutines()
-        {
-            foreach (Coroutine c in EngineHost.sCoroutines)
-                if (c.mOwner == this) c.mDone = true;
-        }
-
         public static void print(object message) { Debug.Log(message); }
     }
 
-    public class YieldInstruction { }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal float mSeconds;
         public WaitForSeconds(float seconds) { mSeconds = seconds; }
     }
 
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
         internal readonly MonoBehaviour mOwner;
-        internal readonly IEnumerator mRoutine;
         internal readonly Stack<IEnumerator> mStack = new Stack<IEnumerator>();
         internal bool mDone;
         int mFrame;
         double mUntil = -1;
-        Coroutine mWaitFor;
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
             mOwner = owner;
-            mRoutine = routine;
             mStack.Push(routine);
         }
 
@@ -119,7 +90,6 @@ namespace UnityEngine
         {
             get
             {
-                if (mWaitFor != null) return mWaitFor.mDone;
                 if (mUntil >= 0) return Time.sTime >= mUntil;
                 return Time.frameCount > mFrame;
             }
@@ -128,7 +98,6 @@ namespace UnityEngine
         // Steps the innermost routine; a yielded IEnumerator runs nested at once.
         internal void Resume()
         {
-            mWaitFor = null;
             mUntil = -1;
             while (!mDone)
             {
@@ -144,8 +113,7 @@ namespace UnityEngine
                 }
                 object y = top.Current;
                 if (y is IEnumerator nested) { mStack.Push(nested); continue; }
-                if (y is Coroutine other) mWaitFor = other;
-                else if (y is WaitForSeconds w) mUntil = Time.sTime + w.mSeconds;
+                if (y is WaitForSeconds w) mUntil = Time.sTime + w.mSeconds;
                 else mFrame = Time.frameCount;
                 return;
             }

@@ -41,7 +41,6 @@ namespace UnityEngine
             Time.frameCount = 0;
             Input.Reset();
             Screen.width = 1920;
-            Screen.height = 1080;
             SceneManager.Reset();
             EventSystem.current = null;
         }
@@ -320,7 +319,7 @@ namespace UnityEngine
             if (t.IsArray) return t.GetArrayRank() == 1 && Serializable(t.GetElementType());
             if (t.IsGenericType) return t.GetGenericTypeDefinition() == typeof(List<>) && Serializable(t.GetGenericArguments()[0]);
             return t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t)
-                || (t.IsDefined(typeof(SerializableAttribute), false) && !typeof(Delegate).IsAssignableFrom(t) && t.Assembly != typeof(object).Assembly);
+                || (t.IsDefined(typeof(SerializableAttribute), false) && t.Assembly != typeof(object).Assembly);
         }
 
         static object MapValue(object v, Dictionary<object, object> map)

@@ -13,16 +13,9 @@ namespace UnityEngine.EventSystems
     public interface IPointerClickHandler : IEventSystemHandler { void OnPointerClick(PointerEventData eventData); }
     public interface IDragHandler : IEventSystemHandler { void OnDrag(PointerEventData eventData); }
 
-    public class UIBehaviour : MonoBehaviour { }
-
-    public class BaseEventData
+    public class PointerEventData
     {
-        public BaseEventData(EventSystem eventSystem) { }
-    }
-
-    public class PointerEventData : BaseEventData
-    {
-        public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
+        public PointerEventData(EventSystem eventSystem) { }
 
         public int pointerId { get; set; }
         public Vector2 position { get; set; }
@@ -34,7 +27,7 @@ namespace UnityEngine.EventSystems
         public GameObject gameObject { get; set; }
     }
 
-    public class EventSystem : UIBehaviour
+    public class EventSystem : MonoBehaviour
     {
         public static EventSystem current { get; set; }
 
@@ -68,21 +61,21 @@ namespace UnityEngine.EventSystems
 
     public static class ExecuteEvents
     {
-        public delegate void EventFunction<T1>(T1 handler, BaseEventData eventData);
+        public delegate void EventFunction<T1>(T1 handler, PointerEventData eventData);
 
-        public static EventFunction<IPointerDownHandler> pointerDownHandler { get; } = (h, d) => h.OnPointerDown((PointerEventData)d);
-        public static EventFunction<IPointerUpHandler> pointerUpHandler { get; } = (h, d) => h.OnPointerUp((PointerEventData)d);
-        public static EventFunction<IPointerClickHandler> pointerClickHandler { get; } = (h, d) => h.OnPointerClick((PointerEventData)d);
-        public static EventFunction<IDragHandler> dragHandler { get; } = (h, d) => h.OnDrag((PointerEventData)d);
+        public static EventFunction<IPointerDownHandler> pointerDownHandler { get; } = (h, d) => h.OnPointerDown(d);
+        public static EventFunction<IPointerUpHandler> pointerUpHandler { get; } = (h, d) => h.OnPointerUp(d);
+        public static EventFunction<IPointerClickHandler> pointerClickHandler { get; } = (h, d) => h.OnPointerClick(d);
+        public static EventFunction<IDragHandler> dragHandler { get; } = (h, d) => h.OnDrag(d);
 
         // Calls the function on each active and enabled component of target that handles T; true if
         // there was one. Exceptions are logged.
-        public static bool Execute<T>(GameObject target, BaseEventData eventData, EventFunction<T> functor) where T : IEventSystemHandler
+        public static bool Execute<T>(GameObject target, PointerEventData eventData, EventFunction<T> functor) where T : IEventSystemHandler
         {
             bool handled = false;
             foreach (Component c in target.GetComponents<Component>())
             {
-                if (!(c is T) || (c is Behaviour b && !b.isActiveAndEnabled)) continue;
+                if (!(c is T) || (c is MonoBehaviour b && !b.isActiveAndEnabled)) continue;
                 handled = true;
                 try { functor((T)(object)c, eventData); }
                 catch (Exception e) { Debug.LogException(e); }

@@ -31,27 +31,15 @@ namespace UnityEngine
         }
         public override int GetHashCode() { return base.GetHashCode(); }
         internal Object CloneAsset() { Object o = (Object)MemberwiseClone(); o.mDestroyed = false; return o; }
-        public override string ToString() { return mDestroyed ? "null" : name + " (" + GetType().FullName + ")"; }
 
         public static T Instantiate<T>(T original) where T : Object
         {
             Transform t = original is GameObject g ? g.transform : (original as Component)?.transform;
             return EngineHost.Clone(original, null, false, t != null ? t.position : Vector3.zero, t != null ? t.rotation : Quaternion.identity);
         }
-        public static T Instantiate<T>(T original, Transform parent) where T : Object { return Instantiate(original, parent, false); }
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
+        public static T Instantiate<T>(T original, Transform parent) where T : Object
         {
-            Transform t = original is GameObject g ? g.transform : (original as Component)?.transform;
-            if (worldPositionStays && t != null) return EngineHost.Clone(original, parent, false, t.position, t.rotation);
             return EngineHost.Clone(original, parent, true, Vector3.zero, Quaternion.identity);
-        }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            return EngineHost.Clone(original, null, false, position, rotation);
-        }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
-        {
-            return EngineHost.Clone(original, parent, false, position, rotation);
         }
 
         // The object goes at the end of the frame, or t seconds later.
@@ -66,14 +54,13 @@ namespace UnityEngine
             if (go != null) go.mDontDestroy = true;
         }
 
-        public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
-        public static Object FindObjectOfType(Type type)
+        public static T FindObjectOfType<T>() where T : Object
         {
             foreach (GameObject go in EngineHost.All())
             {
-                if (type.IsInstanceOfType(go)) return go;
+                if (go is T g) return g;
                 foreach (Component c in go.mComponents)
-                    if (type.IsInstanceOfType(c)) return c;
+                    if (c is T t) return t;
             }
             return null;
         }
@@ -89,7 +76,6 @@ namespace UnityEngine
 
         public int layer { get; set; }
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name, params Type[] components)
         {
             this.name = name;
@@ -154,38 +140,38 @@ namespace UnityEngine
                 if (c is T t) list.Add(t);
             return list.ToArray();
         }
-        public T GetComponentInChildren<T>(bool includeInactive = false)
+        public T GetComponentInChildren<T>()
         {
-            T[] all = GetComponentsInChildren<T>(includeInactive);
+            T[] all = GetComponentsInChildren<T>();
             return all.Length > 0 ? all[0] : default(T);
         }
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
+        // Inactive objects and their children are left out.
+        public T[] GetComponentsInChildren<T>()
         {
             List<T> list = new List<T>();
-            Collect(this, includeInactive, list);
+            Collect(this, list);
             return list.ToArray();
         }
-        static void Collect<T>(GameObject go, bool includeInactive, List<T> list)
+        static void Collect<T>(GameObject go, List<T> list)
         {
-            if (!includeInactive && !go.activeInHierarchy) return;
+            if (!go.activeInHierarchy) return;
             foreach (Component c in go.mComponents)
                 if (c is T t) list.Add(t);
             foreach (Transform child in go.mTransform.mChildren)
-                Collect(child.mGameObject, includeInactive, list);
+                Collect(child.mGameObject, list);
         }
 
         // By name anywhere among the active objects, or by path from a root ("Canvas/PopUp").
         public static GameObject Find(string name)
         {
-            if (name.Contains("/"))
+            int cut = name.IndexOf('/');
+            if (cut >= 0)
             {
-                string path = name.TrimStart('/');
-                int cut = path.IndexOf('/');
-                string rootName = cut < 0 ? path : path.Substring(0, cut);
+                string rootName = name.Substring(0, cut);
                 foreach (GameObject root in EngineHost.sRoots.ToArray())
                 {
                     if (root.name != rootName || !root.activeInHierarchy) continue;
-                    Transform t = cut < 0 ? root.mTransform : root.mTransform.Find(path.Substring(cut + 1));
+                    Transform t = root.mTransform.Find(name.Substring(cut + 1));
                     if (t != null && t.mGameObject.activeInHierarchy) return t.mGameObject;
                 }
                 return null;

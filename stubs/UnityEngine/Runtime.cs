@@ -20,21 +20,18 @@ namespace UnityEngine
         public static int frameCount { get; internal set; }
     }
 
-    // Set by the host: SetAxis, SetMouseButton and mousePosition.
+    // Set by the host: SetAxis and SetMouseButton.
     public static class Input
     {
         static readonly Dictionary<string, float> sAxes = new Dictionary<string, float>();
         static readonly bool[] sButtons = new bool[3];
         static readonly int[] sDownFrame = new int[3];
 
-        public static Vector3 mousePosition { get; set; }
-
         public static float GetAxis(string axisName)
         {
             float v;
             return sAxes.TryGetValue(axisName, out v) ? v : 0f;
         }
-        public static bool GetMouseButton(int button) { return sButtons[button]; }
         // True in the one frame after the button went down.
         public static bool GetMouseButtonDown(int button) { return sButtons[button] && sDownFrame[button] == Time.frameCount; }
 
@@ -50,14 +47,12 @@ namespace UnityEngine
             sAxes.Clear();
             Array.Clear(sButtons, 0, 3);
             Array.Clear(sDownFrame, 0, 3);
-            mousePosition = Vector3.zero;
         }
     }
 
     public static class Screen
     {
         public static int width { get; set; } = 1920;
-        public static int height { get; set; } = 1080;
     }
 
     // Writes to the console: messages to standard output, errors and exceptions to standard error.
@@ -74,8 +69,6 @@ namespace UnityEngine
         static readonly System.Random sRandom = new System.Random();
 
         public static float Range(float min, float max) { return min + (float)sRandom.NextDouble() * (max - min); }
-        // max is excluded.
-        public static int Range(int min, int max) { return max <= min ? min : sRandom.Next(min, max); }
     }
 
     public static class Resources
@@ -114,10 +107,10 @@ namespace UnityEngine
                 foreach (string ext in sTextExtensions)
                 {
                     string file = Path.Combine(AppContext.BaseDirectory, "Resources", path + ext);
-                    if (File.Exists(file)) o = new TextAsset(File.ReadAllBytes(file));
+                    if (File.Exists(file)) { o = new TextAsset(File.ReadAllBytes(file)); break; }
                 }
             }
-            else if (systemTypeInstance == typeof(Sprite) || typeof(Texture).IsAssignableFrom(systemTypeInstance) || systemTypeInstance == typeof(Material))
+            else if (systemTypeInstance == typeof(Sprite) || systemTypeInstance == typeof(Texture) || systemTypeInstance == typeof(Material))
                 o = (Object)Activator.CreateInstance(systemTypeInstance, true);
             if (o == null) return null;
             o.name = Path.GetFileName(path);
@@ -153,11 +146,11 @@ namespace UnityEngine
         public static void Label(Rect position, string text) { }
     }
 
-    public class Camera : Behaviour { }
+    public class Camera : Component { }
 
-    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
+    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera }
 
-    public class Canvas : Behaviour
+    public class Canvas : Component
     {
         [SerializeField] RenderMode mRenderMode;
         [SerializeField] Camera mWorldCamera;
@@ -166,7 +159,7 @@ namespace UnityEngine
         public Camera worldCamera { get { return mWorldCamera; } set { mWorldCamera = value; } }
     }
 
-    public class CanvasGroup : Behaviour
+    public class CanvasGroup : Component
     {
         [SerializeField] float mAlpha = 1f;
 
@@ -176,11 +169,10 @@ namespace UnityEngine
     // Clip states come into being when first named; the host sets a state's length.
     public class AnimationState
     {
-        public string name { get; internal set; }
         public float length { get; set; }
     }
 
-    public class Animation : Behaviour
+    public class Animation : Component
     {
         readonly Dictionary<string, AnimationState> mStates = new Dictionary<string, AnimationState>();
         string mPlaying;
@@ -190,30 +182,25 @@ namespace UnityEngine
             get
             {
                 AnimationState s;
-                if (!mStates.TryGetValue(name, out s)) mStates[name] = s = new AnimationState { name = name };
+                if (!mStates.TryGetValue(name, out s)) mStates[name] = s = new AnimationState();
                 return s;
             }
         }
 
-        public bool Play(string animation) { mPlaying = this[animation].name; return true; }
-        public void CrossFade(string animation) { Play(animation); }
+        public void CrossFade(string animation) { mPlaying = animation; }
         public bool IsPlaying(string name) { return mPlaying == name; }
     }
 
-    public class Renderer : Component
+    public class MeshRenderer : Component
     {
         [SerializeField] Material[] mMaterials = new Material[0];
 
         public Material[] materials { get { return mMaterials; } set { mMaterials = value; } }
     }
 
-    public class MeshRenderer : Renderer { }
-
     public class Mesh : Object { }
 
     public class Texture : Object { internal Texture() { } }
-
-    public class Texture2D : Texture { internal Texture2D() { } }
 
     public class Sprite : Object { internal Sprite() { } }
 
@@ -236,10 +223,8 @@ namespace UnityEngine
     {
         readonly byte[] mBytes;
 
-        public TextAsset(string text) { mBytes = System.Text.Encoding.UTF8.GetBytes(text); }
         internal TextAsset(byte[] bytes) { mBytes = bytes; }
 
         public string text { get { return System.Text.Encoding.UTF8.GetString(mBytes); } }
-        public byte[] bytes { get { return mBytes; } }
     }
 }

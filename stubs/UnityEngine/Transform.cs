@@ -1,5 +1,5 @@
 // Stands in for the Unity engine's Transform and RectTransform: position, rotation and scale through
-// the parent chain, the child list in sibling order, and a UI rect sized by sizeDelta around the pivot.
+// the parent chain, the child list in sibling order, and a UI rect sized by sizeDelta around its centre.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -45,7 +45,6 @@ namespace UnityEngine
         static float Div(float a, float b) { return b == 0 ? 0 : a / b; }
 
         public Transform parent { get { return mParent; } set { SetParent(value, true); } }
-        public Transform root { get { return mParent == null ? this : mParent.root; } }
 
         public void SetParent(Transform p) { SetParent(p, true); }
         public void SetParent(Transform p, bool worldPositionStays)
@@ -78,16 +77,14 @@ namespace UnityEngine
         {
             return mParent != null ? mParent.mChildren.IndexOf(this) : EngineHost.sRoots.IndexOf(mGameObject);
         }
-        public void SetSiblingIndex(int index)
+        public void SetAsLastSibling()
         {
-            if (mParent != null) Move(mParent.mChildren, this, index);
-            else Move(EngineHost.sRoots, mGameObject, index);
+            if (mParent != null) MoveLast(mParent.mChildren, this);
+            else MoveLast(EngineHost.sRoots, mGameObject);
         }
-        public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-        static void Move<T>(List<T> list, T item, int index)
+        static void MoveLast<T>(List<T> list, T item)
         {
-            if (!list.Remove(item)) return;
-            list.Insert(System.Math.Max(0, System.Math.Min(index, list.Count)), item);
+            if (list.Remove(item)) list.Add(item);
         }
 
         // A child by name, or by a path of names ("coin/coin"), inactive ones included.
@@ -139,16 +136,9 @@ namespace UnityEngine
         public Vector2 sizeDelta { get { return mSizeDelta; } set { mSizeDelta = value; } }
         public Vector2 anchorMin { get; set; }
         public Vector2 anchorMax { get; set; }
-        public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
-        // The pivot's place in the parent; this stand-in lays nothing out, so it is the local x, y.
-        public Vector2 anchoredPosition
-        {
-            get { return localPosition; }
-            set { localPosition = new Vector3(value.x, value.y, localPosition.z); }
-        }
         public Rect rect
         {
-            get { return new Rect(-pivot.x * mSizeDelta.x, -pivot.y * mSizeDelta.y, mSizeDelta.x, mSizeDelta.y); }
+            get { return new Rect(-0.5f * mSizeDelta.x, -0.5f * mSizeDelta.y, mSizeDelta.x, mSizeDelta.y); }
         }
 
         internal override void CopyLocal(Transform src)
@@ -159,7 +149,6 @@ namespace UnityEngine
             mSizeDelta = r.mSizeDelta;
             anchorMin = r.anchorMin;
             anchorMax = r.anchorMax;
-            pivot = r.pivot;
         }
     }
 }

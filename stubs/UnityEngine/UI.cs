@@ -26,7 +26,7 @@ namespace UnityEngine.UI
 {
     using UnityEngine.Events;
 
-    public abstract class Graphic : UIBehaviour
+    public abstract class Graphic : MonoBehaviour
     {
         [SerializeField] Color mColor = Color.white;
         [SerializeField] bool mRaycastTarget = true;
@@ -37,9 +37,7 @@ namespace UnityEngine.UI
         public virtual Material material { get { return mMaterial; } set { mMaterial = value; } }
     }
 
-    public abstract class MaskableGraphic : Graphic { }
-
-    public class Image : MaskableGraphic
+    public class Image : Graphic
     {
         [SerializeField] Sprite mSprite;
         [SerializeField] float mFillAmount = 1f;
@@ -50,28 +48,21 @@ namespace UnityEngine.UI
         public float alphaHitTestMinimumThreshold { get { return mAlphaHitTestMinimumThreshold; } set { mAlphaHitTestMinimumThreshold = value; } }
     }
 
-    public class RawImage : MaskableGraphic
+    public class RawImage : Graphic
     {
         [SerializeField] Rect mUVRect = new Rect(0, 0, 1, 1);
 
         public Rect uvRect { get { return mUVRect; } set { mUVRect = value; } }
     }
 
-    public class Text : MaskableGraphic
+    public class Text : Graphic
     {
         [SerializeField] string mText = "";
 
         public virtual string text { get { return mText; } set { mText = value; } }
     }
 
-    public class Selectable : UIBehaviour
-    {
-        [SerializeField] bool mInteractable = true;
-
-        public bool interactable { get { return mInteractable; } set { mInteractable = value; } }
-    }
-
-    public class Button : Selectable, IPointerClickHandler
+    public class Button : MonoBehaviour, IPointerClickHandler
     {
         public class ButtonClickedEvent : UnityEvent { }
 
@@ -81,20 +72,20 @@ namespace UnityEngine.UI
 
         public virtual void OnPointerClick(PointerEventData eventData)
         {
-            if (isActiveAndEnabled && interactable) mOnClick.Invoke();
+            mOnClick.Invoke();
         }
     }
 
-    public class Slider : Selectable { }
+    public class Slider : MonoBehaviour { }
 
-    public class ScrollRect : UIBehaviour
+    public class ScrollRect : MonoBehaviour
     {
         [SerializeField] float mVerticalNormalizedPosition = 1f;
 
         public float verticalNormalizedPosition { get { return mVerticalNormalizedPosition; } set { mVerticalNormalizedPosition = Mathf.Clamp01(value); } }
     }
 
-    public class LayoutElement : UIBehaviour
+    public class LayoutElement : MonoBehaviour
     {
         [SerializeField] float mPreferredHeight = -1f;
 

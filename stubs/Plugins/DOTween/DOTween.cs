@@ -34,8 +34,7 @@ namespace DG.Tweening
     {
         None = 0,
         X = 2,
-        Y = 4,
-        Z = 8
+        Y = 4
     }
 
     public abstract class Tween

@@ -170,7 +170,6 @@ namespace DG.Tweening.Plugins
             {
                 case AxisConstraint.X: current.x = v.x; return current;
                 case AxisConstraint.Y: current.y = v.y; return current;
-                case AxisConstraint.Z: current.z = v.z; return current;
                 default: return v;
             }
         }
