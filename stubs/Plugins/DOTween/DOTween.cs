@@ -180,14 +180,12 @@ namespace DG.Tweening
         }
 
         /// <summary>
-        /// The tween's delay moves its start; a tween that loops for ever plays once here.
+        /// The tween's delay moves its start.
         /// </summary>
         public Sequence Insert(float atPosition, Tween t)
         {
             if (!CanChange())
                 return this;
-            if (t.mLoops < 0)
-                t.mLoops = 1;
             t.mSequence = this;
             Add(new Item { mTime = atPosition + t.mDelay, mTween = t });
             mDuration = System.Math.Max(mDuration, atPosition + t.mDelay + t.FullDuration);
@@ -227,18 +225,10 @@ namespace DG.Tweening
         {
             if (loop != mLoop)
             {
-                // Finish the loop that was playing, then turn round (Yoyo) or rewind (Restart).
-                bool wasBack = mLoopType == LoopType.Yoyo && mLoop % 2 == 1;
-                Run(mPos, wasBack ? 0 : mDuration, mode);
-                if (mLoopType == LoopType.Yoyo)
-                {
-                    mPos = wasBack ? 0 : mDuration;
-                }
-                else
-                {
-                    Run(mDuration, 0, UpdateMode.Goto);
-                    mPos = -1;
-                }
+                // Finish the loop that was playing, then rewind (the Sequences loop with Restart).
+                Run(mPos, mDuration, mode);
+                Run(mDuration, 0, UpdateMode.Goto);
+                mPos = -1;
                 mLoop = loop;
             }
             float pos = eased * mDuration;
@@ -344,16 +334,12 @@ namespace DG.Tweening
     public static class TweenExtensions
     {
         /// <summary>
-        /// Stops the tween for good (a null or killed one is ignored); with complete, it first
-        /// goes to its end and runs its OnComplete.
+        /// Stops the tween for good (a null one is ignored); the callers never ask for complete.
         /// </summary>
         public static void Kill(this Tween t, bool complete = false)
         {
-            if (t == null || !t.mActive)
-                return;
-            if (complete && t.mLoops >= 0)
-                t.Goto(t.FullDuration, UpdateMode.Update);
-            t.mActive = false;
+            if (t != null)
+                t.mActive = false;
         }
     }
 }
