@@ -307,7 +307,7 @@ namespace UnityEngine
             for (Type t = src.GetType(); t != typeof(Object) && t != typeof(object); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
+                    if (f.IsInitOnly) continue;
                     bool serialized = (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && Serializable(f.FieldType);
                     if (serialized || typeof(Component).IsAssignableFrom(f.FieldType))
                         f.SetValue(dst, MapValue(f.GetValue(src), map));
