@@ -30,9 +30,6 @@ namespace ZaldeVex
         public static bullet.Types.Record GetRecordById(bullet table, int id) { return table.Records.FirstOrDefault(r => r.Id == id); }
         public static hero.Types.Record GetRecordById(hero table, int id) { return table.Records.FirstOrDefault(r => r.Id == id); }
         public static hero_trophy.Types.Record GetRecordById(hero_trophy table, int id) { return table.Records.FirstOrDefault(r => r.Id == id); }
-        public static exp.Types.Record GetRecordById(exp table, int id) { return table.Records.FirstOrDefault(r => r.Id == id); }
         public static skill.Types.Record GetRecordById(skill table, int id) { return table.Records.FirstOrDefault(r => r.Id == id); }
-        public static skill_upgrade.Types.Record GetRecordById(skill_upgrade table, int id) { return table.Records.FirstOrDefault(r => r.Id == id); }
-        public static string_resource.Types.Record GetRecordById(string_resource table, int id) { return table.Records.FirstOrDefault(r => r.Id == id); }
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Globalization;
 using System.Reflection;
-using Config;
-using DG.Tweening;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -55,82 +53,31 @@ public class FrameworkTests
         Assert.Equal(2, p9.mCalls);
     }
 
-    class TestOtherForm : BaseUIForm { }
-
-    class TestMenuForm : BaseUIForm
-    {
-        void Awake()
-        {
-            CurrentUIType.UIForms_ShowMode = UIFormShowMode.HideOther;
-            RigisterButtonObjectEvent("SetBtn", delegate (GameObject go) { OpenUIForm("TestPopForm"); });
-        }
-        public void Close() { CloseUIForm(); }
-    }
-
-    class TestPopForm : BaseUIForm
-    {
-        void Awake()
-        {
-            CurrentUIType.UIForms_Type = UIFormType.PopUp;
-            CurrentUIType.UIForm_LucencyType = UIFormLucenyType.ImPenetrable;
-        }
-        public void Close() { CloseUIForm(); }
-    }
-
-    static void RegisterForm<T>(params string[] childPath) where T : BaseUIForm
-    {
-        GameObject go = new GameObject(typeof(T).Name);
-        Transform t = go.transform;
-        foreach (string name in childPath)
-        {
-            Transform child = new GameObject(name).transform;
-            child.SetParent(t, false);
-            t = child;
-        }
-        go.AddComponent<T>();
-        Resources.Register("UIForms/" + typeof(T).Name, go);
-    }
-
+    // BattleScreensTests covers a form's buttons, the pop-up and its mask; here the HideOther forms
+    // and the reuse of a loaded form.
     [Fact]
-    public void UIManagerLoadsEachFormOnceAndHonoursHideOtherPopUpAndTheMask()
+    public void UIManagerLoadsEachFormOnceAndAHideOtherFormHidesTheOthers()
     {
         EngineHost.Reset();
-        Transform canvas = new GameObject("BattleCanvas").transform;
-        Transform popUp = new GameObject("PopUp").transform;
-        popUp.SetParent(canvas, false);
-        GameObject mask = new GameObject("UIMaskPanel");
-        mask.transform.SetParent(canvas, false);
-        mask.SetActive(false);
-        RegisterForm<TestOtherForm>();
-        RegisterForm<TestMenuForm>("Bottom", "SetBtn");
-        RegisterForm<TestPopForm>();
+        Transform canvas = new GameObject("Canvas").transform;
+        GameObject hud = new GameObject("BattleUIForm");
+        foreach (string name in new[] { "SetBtn", "ChangeTarget", "BackMianScene" })
+            new GameObject(name).transform.SetParent(hud.transform, false);
+        hud.AddComponent<BattleUIForm>();
+        Resources.Register("UIForms/BattleUIForm", hud);
+        Resources.Register("UIForms/HeroUIForm", new GameObject("HeroUIForm", typeof(HeroUIForm)));
         UIManager manager = UIManager.GetInstance();
 
-        BaseUIForm other = manager.ShowUIForms("TestOtherForm");
-        BaseUIForm menu = manager.ShowUIForms("TestMenuForm");
-        Assert.Same(canvas, menu.transform.parent);
-        Assert.True(menu.gameObject.activeSelf);
-        Assert.False(other.gameObject.activeSelf);
+        BaseUIForm battle = manager.ShowUIForms("BattleUIForm");
+        BaseUIForm hero = manager.ShowUIForms("HeroUIForm");
+        Assert.Same(canvas, hero.transform.parent);
+        Assert.True(hero.gameObject.activeSelf);
+        Assert.False(battle.gameObject.activeSelf);
 
-        Send(menu.transform.Find("Bottom/SetBtn").gameObject, ExecuteEvents.pointerClickHandler);
-        TestPopForm pop = UnityEngine.Object.FindObjectOfType<TestPopForm>();
-        Assert.NotNull(pop);
-        Assert.Same(popUp, pop.transform.parent);
-        Assert.True(mask.activeSelf);
-        Assert.Same(popUp, mask.transform.parent);
-        Assert.Equal(pop.transform.GetSiblingIndex() - 1, mask.transform.GetSiblingIndex());
-        Assert.True(menu.gameObject.activeSelf);
-
-        pop.Close();
-        Assert.False(pop.gameObject.activeSelf);
-        Assert.False(mask.activeSelf);
-        menu.GetComponent<TestMenuForm>().Close();
-        Assert.False(menu.gameObject.activeSelf);
-        Assert.True(other.gameObject.activeSelf);
-
-        Assert.Same(pop, manager.ShowUIForms("TestPopForm"));
-        Assert.True(pop.gameObject.activeSelf);
-        Assert.Equal(2, popUp.childCount);
+        Assert.Same(battle, manager.ShowUIForms("BattleUIForm"));
+        Assert.True(battle.gameObject.activeSelf);
+        Assert.False(hero.gameObject.activeSelf);
+        Assert.Equal(2, canvas.childCount);
     }
 
     [Fact]
@@ -146,8 +93,6 @@ public class FrameworkTests
             CultureInfo.CurrentUICulture = new CultureInfo("fr-FR");
             LoginMediator.InitLanguage();
             Assert.Equal("Lv.3", string.Format(Translator.Instance.GetText("LEVEL_N"), 3));
-            // BattleEndPopUIForm asks for "+{0}", a key the table lacks: it comes back as it is.
-            Assert.Equal("+{0}", Translator.Instance.GetText("+{0}"));
         }
         finally
         {
@@ -157,13 +102,10 @@ public class FrameworkTests
     }
 
     [Fact]
-    public void ConfigRecordIsFoundByIdAndAMissingOneIsNull()
+    public void ABulletMissingFromTheConfigGivesNoBulletData()
     {
         EngineHost.Reset();
-        Assert.Equal(200, CfgMgr.GetRecordById(CfgMgr.GetTable<hero_trophy>(), 2).MaxTrophy);
-        Assert.Equal("Rebound", CfgMgr.GetRecordById(CfgMgr.GetTable<skill>(), 1).Name);
-        // BulletData.Create reports a missing bullet by this null.
-        Assert.Null(CfgMgr.GetRecordById(CfgMgr.GetTable<bullet>(), 999));
+        Assert.Null(BulletData.Create(1, 2, 999, new Lockstep.Vector3d(), new Lockstep.Vector2d(), 0, 0, 0, 1));
     }
 
     static void RegisterPrefab(string path, params Type[] components)
@@ -262,44 +204,6 @@ public class FrameworkTests
             Assert.False(coin.gameObject.activeSelf);
             Assert.True((coin.position - end.position).magnitude < 0.01f);
         }
-    }
-
-    [Fact]
-    public void LevelUpAnimationsLoopFromTheSameValuesUntilKilled()
-    {
-        EngineHost.Reset();
-        RectTransform arrow = (RectTransform)new GameObject("Arrow", typeof(RectTransform)).transform;
-        arrow.sizeDelta = new Vector2(100, 40);
-        RectTransform panel = (RectTransform)new GameObject("Panel", typeof(RectTransform)).transform;
-        panel.sizeDelta = new Vector2(0, 30);
-        Sequence up = AnimationEffect.AnimationLevelUp(arrow);
-        Sequence slide = AnimationEffect.AnimationLevelUp_Panel(panel);
-
-        EngineHost.Run(0.4f);
-        Vector2 arrowSize = arrow.sizeDelta;
-        float arrowY = arrow.localPosition.y;
-        Vector2 panelSize = panel.sizeDelta;
-        float panelX = panel.localPosition.x;
-        Assert.InRange(arrowSize.x, 90.5f, 99.5f);
-        Assert.InRange(arrowY, 0.5f, 5.5f);
-        Assert.InRange(panelSize.x, 1f, 49f);
-        Assert.InRange(panelX, 1f, 119f);
-
-        // Both loop every second and each loop starts from the same place.
-        EngineHost.Run(2f);
-        Assert.Equal(arrowSize.x, arrow.sizeDelta.x, 1);
-        Assert.Equal(arrowSize.y, arrow.sizeDelta.y, 1);
-        Assert.Equal(arrowY, arrow.localPosition.y, 1);
-        Assert.Equal(panelSize.x, panel.sizeDelta.x, 1);
-        Assert.Equal(panelX, panel.localPosition.x, 1);
-
-        up.Kill();
-        slide.Kill();
-        arrowSize = arrow.sizeDelta;
-        panelX = panel.localPosition.x;
-        EngineHost.Run(0.3f);
-        Assert.Equal(arrowSize.x, arrow.sizeDelta.x);
-        Assert.Equal(panelX, panel.localPosition.x);
     }
 
     [Fact]

@@ -13,8 +13,6 @@ namespace ZaldeVex.UIFormawork
     {
         private Dictionary<string, BaseUIForm> mDicAllForms = new Dictionary<string, BaseUIForm>();
         private Dictionary<string, BaseUIForm> mDicShownForms = new Dictionary<string, BaseUIForm>();
-        // The forms that each shown HideOther form hid, shown again when it closes.
-        private Dictionary<string, Dictionary<string, BaseUIForm>> mDicHiddenForms = new Dictionary<string, Dictionary<string, BaseUIForm>>();
         private Transform mCanvas;
         private GameObject mMask;
 
@@ -37,13 +35,11 @@ namespace ZaldeVex.UIFormawork
 
             if (form.CurrentUIType.UIForms_ShowMode == UIFormShowMode.HideOther)
             {
-                Dictionary<string, BaseUIForm> hidden = new Dictionary<string, BaseUIForm>(mDicShownForms);
-                foreach (BaseUIForm other in hidden.Values)
+                foreach (BaseUIForm other in mDicShownForms.Values)
                 {
                     other.gameObject.SetActive(false);
                 }
                 mDicShownForms.Clear();
-                mDicHiddenForms[uiFormName] = hidden;
             }
 
             mDicShownForms.Add(uiFormName, form);
@@ -76,17 +72,6 @@ namespace ZaldeVex.UIFormawork
             if (form.CurrentUIType.UIForm_LucencyType == UIFormLucenyType.ImPenetrable)
             {
                 mMask.SetActive(false);
-            }
-
-            Dictionary<string, BaseUIForm> hidden;
-            if (mDicHiddenForms.TryGetValue(uiFormName, out hidden))
-            {
-                mDicHiddenForms.Remove(uiFormName);
-                foreach (KeyValuePair<string, BaseUIForm> other in hidden)
-                {
-                    mDicShownForms.Add(other.Key, other.Value);
-                    other.Value.gameObject.SetActive(true);
-                }
             }
         }
 

@@ -10,7 +10,7 @@ namespace ZaldeVex.UIFormawork
     }
 
     /// <summary>
-    /// HideOther hides the forms shown before it until it closes.
+    /// HideOther hides the forms shown before it.
     /// </summary>
     public enum UIFormShowMode
     {
