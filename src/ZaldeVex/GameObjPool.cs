@@ -16,14 +16,10 @@ namespace ZaldeVex
         {
             GameObject go = null;
             List<GameObject> free;
-            if (mDicFree.TryGetValue(path, out free))
+            if (mDicFree.TryGetValue(path, out free) && free.Count > 0)
             {
-                // Objects destroyed with their scene while they waited are dropped.
-                while (go == null && free.Count > 0)
-                {
-                    go = free[free.Count - 1];
-                    free.RemoveAt(free.Count - 1);
-                }
+                go = free[free.Count - 1];
+                free.RemoveAt(free.Count - 1);
             }
 
             if (go == null)
