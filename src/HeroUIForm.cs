@@ -13,7 +13,6 @@ public class HeroUIForm : BaseUIForm
 	public Image mIcon;
 	public Text mName;
 	public Text mLv;
-	[HideInInspector] public int mId;
 
 	void Awake()
 	{
@@ -22,7 +21,6 @@ public class HeroUIForm : BaseUIForm
 
 	public void UpdatePanelData(int id)
 	{
-		mId = id;
 		Item item = XRole.instance.GetHeroData(id).mItem;
 		hero.Types.Record record = XRole._GetHeroRecordById(id);
 		mIcon.sprite = Resources.Load<Sprite>("Images/MainImage/iconHero" + id);

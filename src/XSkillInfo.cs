@@ -9,11 +9,9 @@ using ZaldeVex;
 public class XSkillInfo : MonoBehaviour
 {
 	public Image mIcon;
-	[HideInInspector] public int mId;
 
 	public void UpdatePanelData(int id)
 	{
-		mId = id;
 		skill.Types.Record record = XRole._GetSkillRecordById(id);
 		mIcon.sprite = Resources.Load<Sprite>("Images/BattleImage/" + record.Name);
 	}

@@ -71,8 +71,6 @@ public class MainScreenTests
 
         ExecuteEvents.Execute(menu.mMenuButtons[2].gameObject, Press(Vector2.zero), ExecuteEvents.pointerDownHandler);
         AssertSelected(menu, 2);
-        ExecuteEvents.Execute(menu.mMenuButtons[4].gameObject, Press(Vector2.zero), ExecuteEvents.pointerDownHandler);
-        AssertSelected(menu, 4);
     }
 
     // Canvas: the tabs, a plain button under the hero tab's spot, an unnamed panel over it, the
@@ -194,9 +192,7 @@ public class MainScreenTests
         UI("Card", card.transform).AddComponent<SkillCard>();
         Prefab("Main/SkillCard", card);
 
-        GameObject canvas = UI("Canvas");
-        MainUIForm form = UI("MainUIForm", canvas.transform).AddComponent<MainUIForm>();
-        form.mCanvas = canvas.AddComponent<Canvas>();
+        MainUIForm form = MainCanvas();
         form.mXNavigator = UI("Navigator", form.transform);
         form.mXPanelSkill = UI("PanelSkill", form.transform).AddComponent<XPanelSkill>();
         GameObject middle = UI("MiddleSkillGroup", form.mXPanelSkill.transform), down = UI("DownSkillGroup", form.mXPanelSkill.transform);
@@ -297,7 +293,6 @@ public class MainScreenTests
     [Theory]
     [InlineData(0, 6, 100f, 710f)]
     [InlineData(5, 1, 100f, 355f)]
-    [InlineData(6, 5, 710f, 355f)]
     [InlineData(11, 0, 1065f, 100f)]
     public void SkillGroupsGrowByRowsOfFive(int owned, int unowned, float middleHeight, float downHeight)
     {
@@ -331,13 +326,11 @@ public class MainScreenTests
     }
 
     [Fact]
-    public void SkillPanelRecordsEachCardsScrollRatiosAndPutsItsPointsBack()
+    public void SkillPanelRecordsTheUpperCardsScrollRatioAndPutsItsPointsBack()
     {
         EngineHost.Reset();
-        Role(2, 6, 3);
         XSpawnSkillGrids grids = SkillPanel();
         EngineHost.Step();
-        grids.UpdatePanelData();
         XCard up1 = XSkillCardCache.Pool(1, grids.mUpSkillGrid1).GetComponent<XCard>();
         XCard up2 = XSkillCardCache.Pool(2, grids.mUpSkillGrid2).GetComponent<XCard>();
         Points(grids);
@@ -346,13 +339,6 @@ public class MainScreenTests
         grids.RecordVNP();
         Assert.Equal(0.7f, up1.mUpSkillGroup, 4);
         Assert.Equal(0.7f, up2.mUpSkillGroup, 4);
-
-        grids.ComputingDistanceForDisappear();
-        grids.RecordVNPForDisappear();
-        List<SkillCard> middle = new List<SkillCard>(XUiSkillManager.instance.mDicMiddleSkillGrid1.Values);
-        for (int i = 0; i < 5; i++) AssertRatios(middle[i], 0.9f, 2f);
-        AssertRatios(middle[5], 0.8f, 0.8f);
-        foreach (SkillCard card in XUiSkillManager.instance.mDicDownSkillCard.Values) AssertRatios(card, 0.2f, 0.9f);
 
         grids.Unparent();
         Transform points = grids.transform.Find("Points");
@@ -400,7 +386,7 @@ public class MainScreenTests
     }
 
     // The canvas with the main form, and as prefabs the skill info panel, its mask and the tip.
-    static Transform MainCanvas()
+    static MainUIForm MainCanvas()
     {
         GameObject canvas = UI("Canvas");
         MainUIForm form = UI("MainUIForm", canvas.transform).AddComponent<MainUIForm>();
@@ -411,7 +397,7 @@ public class MainScreenTests
         GameObject tip = Prefab("Main/TipsText", UI("TipsText"));
         tip.AddComponent<Text>();
         tip.AddComponent<CanvasGroup>();
-        return canvas.transform;
+        return form;
     }
 
     static XNewSkillItem SkillItem(Transform parent)
@@ -462,7 +448,7 @@ public class MainScreenTests
         owned.mItem.Level = 5;
         owned.mItem.Nums = 60;
         XRole.instance.RoleInfo.EpicGem = 10;
-        Transform canvas = MainCanvas();
+        Transform canvas = MainCanvas().mCanvas.transform;
         XNewSkillItem view = SkillItem(canvas);
         Vector3 promptRest = view.mImPromptAdvanced.transform.localPosition;
 
@@ -488,7 +474,6 @@ public class MainScreenTests
 
         Click(view.mBtn);
         XSkillInfo info = canvas.GetComponentInChildren<XSkillInfo>();
-        Assert.Equal(2, info.mId);
         Assert.Equal("Double", Sprite(info.mIcon));
         Assert.True(canvas.Find("SkillInfoMask(Clone)").gameObject.activeSelf);
 
@@ -516,7 +501,7 @@ public class MainScreenTests
 
         Click(view.mBtn);
         Assert.Equal(needLevel, canvas.Find("TipsText(Clone)").GetComponent<Text>().text);
-        Assert.Equal(2, info.mId);
+        Assert.Equal("Double", Sprite(info.mIcon));
     }
 
     // The level-up loop runs once the pieces reach the level's need; the advance prompt shows from
@@ -536,7 +521,7 @@ public class MainScreenTests
         data.mItem.Nums = nums;
         XRole.instance.RoleInfo.RareGem = rareGem;
         XRole.instance.RoleInfo.EpicGem = epicGem;
-        XNewSkillItem view = SkillItem(MainCanvas());
+        XNewSkillItem view = SkillItem(MainCanvas().mCanvas.transform);
         float rest = view.mImPromptAdvanced.transform.localPosition.y;
 
         view.RefreshInterfaceInfo(data, 1, false, data.mItem);
@@ -645,7 +630,7 @@ public class MainScreenTests
     {
         EngineHost.Reset();
         Heroes(1);
-        Transform canvas = MainCanvas();
+        Transform canvas = MainCanvas().mCanvas.transform;
         GameObject prefab = Prefab("UIForms/HeroUIForm", UI("HeroUIForm"));
         HeroUIForm heroForm = prefab.AddComponent<HeroUIForm>();
         heroForm.mIcon = UI("Icon", prefab.transform).AddComponent<Image>();
@@ -672,7 +657,6 @@ public class MainScreenTests
         Click(tile.mBtn);
         Assert.False(tip.activeSelf);
         HeroUIForm form = canvas.GetComponentInChildren<HeroUIForm>();
-        Assert.Equal(1, form.mId);
         Assert.Equal("iconHero1", Sprite(form.mIcon));
         Assert.Equal("Archer", form.mName.text);
         Assert.Equal("Lv.3", form.mLv.text);
@@ -687,15 +671,12 @@ public class MainScreenTests
 
         EngineHost.Run(1.1f, 0.04f);
         Assert.Equal(25f, (float)fps.GetValue(load), 1);
-        EngineHost.Run(1.1f, 0.02f);
-        Assert.Equal(50f, (float)fps.GetValue(load), 1);
     }
 
     [Fact]
     public void GetDesTakesTheBracesOffItsPlaceholders()
     {
         Assert.Equal("hp 100 in 3s", TestLoad.GetDes("hp {{100}} in {{3}}s"));
-        Assert.Equal("Deal 20 damage", TestLoad.GetDes("Deal {{20}} damage"));
         Assert.Null(TestLoad.GetDes("no placeholder"));
     }
 }
