@@ -144,12 +144,25 @@ public class BattleScreensTests
         return root.Find(path).GetComponent<Texts>().text;
     }
 
-    static void Connect(GameServer server)
+    // A local battle of that mode with the main connection open to a server stand-in, which
+    // prints what it receives.
+    static void OnlineBattle(TBattleMode mode, System.Action<BattleManager, GameServer, StringWriter> test)
     {
-        bool ended = false;
-        Session.instance.StartCoroutine(ConnectionTests.Then(Session.instance.Connect("127.0.0.1", (short)server.Port), () => ended = true));
-        ConnectionTests.StepUntil(() => ended, server);
-        Assert.True(Session.instance.Connected);
+        StringWriter printed = new StringWriter();
+        GameServer server = new GameServer(0, printed);
+        try
+        {
+            BattleManager bm = StartBattle(mode);
+            bool ended = false;
+            Session.instance.StartCoroutine(ConnectionTests.Then(Session.instance.Connect("127.0.0.1", (short)server.Port), () => ended = true));
+            ConnectionTests.StepUntil(() => ended, server);
+            Assert.True(Session.instance.Connected);
+            test(bm, server, printed);
+        }
+        finally
+        {
+            server.Close();
+        }
     }
 
     static string[] Printed(StringWriter printed, string type)
@@ -161,8 +174,7 @@ public class BattleScreensTests
     public void HudOpensTheSettingsSwitchesToTheNextLivePlayerAndEndsTheBattle()
     {
         BattleManager bm = StartBattle(TBattleMode.Survive, 3);
-        UIManager.GetInstance().ShowUIForms("BattleUIForm");
-        Transform hud = bm.Canvas.Find("BattleUIForm(Clone)");
+        Transform hud = UIManager.GetInstance().ShowUIForms("BattleUIForm").transform;
         Assert.Equal(0, LerpPlayer.instance.IndexPlayer);
 
         Tap(hud.Find("ChangeTarget"));
@@ -183,16 +195,11 @@ public class BattleScreensTests
     [Fact]
     public void SettingsUploadTheLockAndHideLavaPlayersGrassAndHpBarUpdates()
     {
-        StringWriter printed = new StringWriter();
-        GameServer server = new GameServer(0, printed);
-        try
+        OnlineBattle(TBattleMode.Survive, (bm, server, printed) =>
         {
-            BattleManager bm = StartBattle(TBattleMode.Survive);
             XRole.instance.ServerSettings().AttackManual = 1;
-            Connect(server);
-            UIManager.GetInstance().ShowUIForms("SetUIForm");
-            Transform form = bm.Canvas.Find("SetUIForm(Clone)");
-            SetUIForm set = form.GetComponent<SetUIForm>();
+            SetUIForm set = (SetUIForm)UIManager.GetInstance().ShowUIForms("SetUIForm");
+            Transform form = set.transform;
             Transform lockKnob = form.Find("Set/LockTargetFoward");
             Transform env = GameObject.Find("Env").transform, grid = GameObject.Find("GridParent").transform;
 
@@ -242,11 +249,7 @@ public class BattleScreensTests
             Assert.False(form.gameObject.activeSelf);
             Assert.False(bm.mUIMaskPanel.gameObject.activeSelf);
             Assert.Same(bm.mPopUp, form.parent);
-        }
-        finally
-        {
-            server.Close();
-        }
+        });
     }
 
     [Fact]
@@ -254,9 +257,8 @@ public class BattleScreensTests
     {
         BattleManager bm = StartBattle(TBattleMode.Survive);
         XRole.instance.ServerSettings().AttackManual = 0;
-        UIManager.GetInstance().ShowUIForms("SetUIForm");
-        Transform form = bm.Canvas.Find("SetUIForm(Clone)");
-        SetUIForm set = form.GetComponent<SetUIForm>();
+        SetUIForm set = (SetUIForm)UIManager.GetInstance().ShowUIForms("SetUIForm");
+        Transform form = set.transform;
         // Automatic targeting (AttackManual 0): the lock starts on.
         Assert.Equal(new Vector3(40, 0, 0), form.Find("Set/LockTargetFoward").localPosition);
         Assert.Equal("开", Text(form, "Set/LockTargetFoward/Text"));
@@ -636,12 +638,8 @@ public class BattleScreensTests
     [Fact]
     public void LeaveTutorialCountsDownHidesTheEnemyTellsTheServerAndGoesToTheMainSceneOnce()
     {
-        StringWriter printed = new StringWriter();
-        GameServer server = new GameServer(0, printed);
-        try
+        OnlineBattle(TBattleMode.NewbieGuide, (bm, server, printed) =>
         {
-            BattleManager bm = StartBattle(TBattleMode.NewbieGuide);
-            Connect(server);
             bm.NewbieMoveTarget();
             GameObject enemy = bm.mNewBieEnemy.gameObject;
             Assert.True(enemy.activeSelf);
@@ -676,10 +674,6 @@ public class BattleScreensTests
             server.Poll();
             Assert.Single(Printed(printed, "TheChangeNewbieStatusN"));
             Assert.Equal(new[] { "MainScene" }, sLoaded);
-        }
-        finally
-        {
-            server.Close();
-        }
+        });
     }
 }
