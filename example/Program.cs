@@ -6,7 +6,6 @@ using System;
 using System.Globalization;
 using Msg;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using ZaldeVex;
 
 static class Program
@@ -37,7 +36,6 @@ static class Program
     // the stick (inactive until the players are in), and the BattleManager that holds them.
     static void BuildBattleScene()
     {
-        new GameObject("EventSystem").AddComponent<EventSystem>();
         Camera camera = new GameObject("BattleCamera").AddComponent<Camera>();
         camera.gameObject.AddComponent<LerpPlayer>();
         Transform canvas = new GameObject("BattleCanvas", typeof(RectTransform), typeof(Canvas)).transform;
@@ -47,7 +45,6 @@ static class Program
         GameObject area = Child("TouchArea", ui.transform, 0);
         area.AddComponent<TouchArea>();
         GameObject stick = Child("JoystickBG", area.transform, 200);
-        stick.transform.localPosition = new Vector3(300, 300, 0);
         stick.AddComponent<Images>();
         stick.AddComponent<Joystick>();
         Child("joyArrow", stick.transform, 20).AddComponent<Images>();
