@@ -185,8 +185,12 @@ public class BattleScreensTests
         Assert.Equal(0, LerpPlayer.instance.IndexPlayer);
 
         Tap(hud.Find("SetBtn"));
-        Assert.True(bm.Canvas.Find("SetUIForm(Clone)").gameObject.activeInHierarchy);
+        Transform set = bm.Canvas.Find("SetUIForm(Clone)");
+        Assert.True(set.gameObject.activeInHierarchy);
         Assert.True(bm.mUIMaskPanel.gameObject.activeSelf);
+        // The mask sits right behind the pop-up, so the pop-up still takes the taps.
+        Assert.Equal(set.parent, bm.mUIMaskPanel.parent);
+        Assert.Equal(set.GetSiblingIndex() - 1, bm.mUIMaskPanel.GetSiblingIndex());
 
         Tap(hud.Find("BackMianScene"));
         Assert.Equal(new[] { "MainScene" }, sLoaded);
