@@ -4,8 +4,8 @@ using UnityEngine;
 namespace Lockstep
 {
     /// <summary>
-    /// A lockstep physics body: its shape and layer, the place it starts at, and, while active, where
-    /// it is. Positions and rotations are fixed-point (Vector3d, Vector2d).
+    /// A lockstep physics body: its shape and layer, and the place it starts at. Positions and
+    /// rotations are fixed-point (Vector3d, Vector2d).
     /// </summary>
     [Serializable]
     public class LSBody
@@ -16,11 +16,8 @@ namespace Lockstep
         [field: SerializeField] public int Layer { get; set; }
         [field: SerializeField] public Vector3d StartPosition3d { get; set; }
         [field: SerializeField] public Vector2d StartRotation { get; set; }
-        [field: SerializeField] public bool IsDynamic { get; set; }
 
         public bool Active { get; private set; }
-        public Vector3d Position { get; private set; }
-        public Vector2d Rotation { get; private set; }
 
         /// <summary>
         /// Activates the body at position facing rotation, which become its start place, and moves
@@ -30,7 +27,6 @@ namespace Lockstep
         {
             StartPosition3d = position;
             StartRotation = rotation;
-            IsDynamic = isDynamic;
             Active = true;
             Reset();
         }
@@ -45,18 +41,16 @@ namespace Lockstep
         }
 
         /// <summary>
-        /// Puts the body and its GameObject back at the start place.
+        /// Puts the body's GameObject back at the start place.
         /// </summary>
         public void Reset()
         {
-            Position = StartPosition3d;
-            Rotation = StartRotation;
             if (mGameObject == null)
                 return;
             Transform t = mGameObject.transform;
-            t.position = Position.ToVector3();
+            t.position = StartPosition3d.ToVector3();
             Vector3 euler = t.eulerAngles;
-            t.eulerAngles = new Vector3(euler.x, Rotation.ToDegrees(), euler.z);
+            t.eulerAngles = new Vector3(euler.x, StartRotation.ToDegrees(), euler.z);
         }
 
         /// <summary>
@@ -68,15 +62,13 @@ namespace Lockstep
         }
 
         /// <summary>
-        /// Builds the body from its GameObject: its start place becomes where the object stands, and
-        /// it moves (dynamic) unless isStatic.
+        /// Builds the body from its GameObject: its start place becomes where the object stands.
         /// </summary>
         public void BuildLSBody(bool isStatic)
         {
             Transform t = mGameObject.transform;
             StartPosition3d = new Vector3d(t.position);
             StartRotation = Vector2d.CreateRotation(t.eulerAngles.y);
-            IsDynamic = !isStatic;
         }
     }
 }

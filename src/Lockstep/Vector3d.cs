@@ -14,13 +14,6 @@ namespace Lockstep
         public long y;
         public long z;
 
-        public Vector3d(long x, long y, long z)
-        {
-            this.x = x;
-            this.y = y;
-            this.z = z;
-        }
-
         public Vector3d(Vector3 v)
         {
             x = FixedMath.Create(v.x);

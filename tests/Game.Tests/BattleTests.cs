@@ -390,11 +390,11 @@ public class BattleTests
     {
         GameObject go = new GameObject("Wall");
         go.SetActive(false);
+        go.transform.position = new Vector3(x, 0, z);
         UnityStaticLSBody body = go.AddComponent<UnityStaticLSBody>();
         body.InternalBody.Shape = shape;
         body.InternalBody.Layer = layer;
-        body.InternalBody.StartPosition3d = new Vector3d(x * FixedMath.One, z * FixedMath.One, 0);
-        go.transform.position = new Vector3(x, 0, z);
+        body.BuildLSBody(true);
         go.SetActive(true);
         return body;
     }

@@ -20,13 +20,10 @@ public class LockstepTests
         GameObject go = new GameObject("Unit");
         UnityLSBody unit = go.AddComponent<UnityLSBody>();
 
-        unit.Initialize(new Vector3d(3 * One, 7 * One + One / 2, One), new Vector2d(One, 0));
+        unit.Initialize(new Vector3d(new Vector3(3, 1, 7.5f)), new Vector2d(One, 0));
         LSBody body = unit.InternalBody;
         Assert.Same(go, body.mGameObject);
         Assert.True(body.Active);
-        Assert.True(body.IsDynamic);
-        Assert.Equal(new Vector3d(3 * One, 7 * One + One / 2, One), body.Position);
-        Assert.Equal(new Vector2d(One, 0), body.Rotation);
         Vector3 p = go.transform.position;
         Assert.Equal((3f, 1f, 7.5f), (p.x, p.y, p.z));
         Assert.Equal(90f, go.transform.eulerAngles.y, 3);
@@ -37,7 +34,7 @@ public class LockstepTests
     {
         EngineHost.Reset();
         UnityLSBody unit = new GameObject("Unit").AddComponent<UnityLSBody>();
-        unit.Initialize(new Vector3d(One, One, 0), new Vector2d(0, One));
+        unit.Initialize(new Vector3d(new Vector3(1, 0, 1)), new Vector2d(0, One));
 
         unit.Deactivate();
         Assert.False(unit.InternalBody.Active);
@@ -49,7 +46,7 @@ public class LockstepTests
         EngineHost.Reset();
         GameObject go = new GameObject("Unit");
         UnityLSBody unit = go.AddComponent<UnityLSBody>();
-        unit.Initialize(new Vector3d(2 * One, -3 * One, 0), new Vector2d(0, -One));
+        unit.Initialize(new Vector3d(new Vector3(2, 0, -3)), new Vector2d(0, -One));
         go.transform.position = new Vector3(9, 0, 9);
         go.transform.eulerAngles = new Vector3(0, 45, 0);
 
@@ -73,15 +70,11 @@ public class LockstepTests
 
         wall.BuildLSBody(true);
         LSBody body = wall.InternalBody;
-        Assert.Equal(new Vector3d(5 * One / 2, -17 * One / 4, One), body.StartPosition3d);
+        Vector3d p = body.StartPosition3d;
+        Assert.Equal((5 * One / 2, -17 * One / 4, One), (p.x, p.y, p.z));
         Assert.Equal(new Vector2d(One, 0), body.StartRotation);
-        Assert.False(body.IsDynamic);
         Assert.False(body.Active);
-        Assert.Equal(-5, FixedMath.ToInt(body.StartPosition3d.y));
-
-        body.Initialize(false);
-        Assert.True(body.Active);
-        Assert.Equal(body.StartPosition3d, body.Position);
+        Assert.Equal(-5, FixedMath.ToInt(p.y));
     }
 
     // As from a prefab: the copy's body keeps the shape, layer and start place, and belongs to the copy.
@@ -102,7 +95,8 @@ public class LockstepTests
         Assert.Same(copy, body.mGameObject);
         Assert.Equal(ColliderType.AABox, body.Shape);
         Assert.Equal(3, body.Layer);
-        Assert.Equal(new Vector3d(4 * One, 6 * One, 0), body.StartPosition3d);
+        Vector3d p = body.StartPosition3d;
+        Assert.Equal((4 * One, 6 * One, 0L), (p.x, p.y, p.z));
     }
 
     [Fact]
