@@ -48,8 +48,8 @@ namespace ZaldeVex
         }
 
         /// <summary>
-        /// The level whose band holds trophy: the first record (by id) whose MaxTrophy is not below
-        /// it; past the last band, the last level.
+        /// The level whose band holds trophy: the first record (in the table's order) whose MaxTrophy
+        /// is not below it; past the last band, the last level.
         /// </summary>
         public int GetHeroTrophyLevel(int trophy)
         {
@@ -105,23 +105,13 @@ namespace ZaldeVex
         }
 
         /// <summary>
-        /// The pieces an item needs for its next level (the record's parts at its level); 0 past
-        /// the last level.
+        /// The pieces a skill needs for its next level (its quality's upgrade parts at its level); 0
+        /// past the last level. Only skills (TItemType.Eskill) are asked for.
         /// </summary>
         public int GetItemUpgradePartNum(TItemType type, int id)
         {
-            Item item;
-            IList<int> parts;
-            if (type == TItemType.Eskill)
-            {
-                item = _GetSkillItem(id);
-                parts = _GetSkillUpgradeRecord(item.Quality).Parts;
-            }
-            else
-            {
-                item = GetHeroData(id).mItem;
-                parts = _GetHeroRecordById(id).Parts;
-            }
+            Item item = _GetSkillItem(id);
+            IList<int> parts = _GetSkillUpgradeRecord(item.Quality).Parts;
             return item.Level >= 1 && item.Level <= parts.Count ? parts[item.Level - 1] : 0;
         }
 
