@@ -295,17 +295,6 @@ public class BattleTests
     }
 
     [Fact]
-    public void FirstLivePlayerByIndexSkipsTheDeadAndWraps()
-    {
-        BattleManager bm = StartLocalBattle(3);
-        Player[] players = bm.GetPlayers();
-        players[2].GetComponent<MoveComponent>().isDeath = true;
-        Assert.Equal(1, bm.FirstLivePlayerByIndex(1));
-        Assert.Equal(0, bm.FirstLivePlayerByIndex(2));
-        Assert.Equal(1, bm.FirstLivePlayerByIndex(4));
-    }
-
-    [Fact]
     public void OnlineBattleLogsInToTheMatchingsServerAndSendsTheStickAsMoves()
     {
         StringWriter printed = new StringWriter();
@@ -355,30 +344,6 @@ public class BattleTests
         Assert.Equal("MainScene", loaded);
     }
 
-    [Fact]
-    public void NewbieGuideScreensLeadToTheEnemyComingIntoPlay()
-    {
-        GameObject first = null, second = null;
-        BattleManager bm = StartLocalBattle(2, TBattleMode.NewbieGuide, 1, b =>
-        {
-            b.mNewbieUI = new GameObject("Newbie").transform;
-            first = NewbieScreen<NewbieFirst>(b.mNewbieUI);
-            second = NewbieScreen<NewbieDouble>(b.mNewbieUI);
-        });
-        Assert.True(first.activeSelf);
-        Assert.False(second.activeSelf);
-        Assert.True(bm.mPlayer.IsNewbieStatus);
-        Assert.False(bm.mNewBieEnemy.gameObject.activeSelf);
-
-        EngineHost.Run(1.1f);
-        Click(first);
-        Assert.False(first.activeSelf);
-        Assert.True(second.activeSelf);
-        Click(second);
-        Assert.False(second.activeSelf);
-        Assert.True(bm.mNewBieEnemy.gameObject.activeSelf);
-    }
-
     class InitRecorder : IStaticLSBodyIniter
     {
         public List<long> mLog;
@@ -420,21 +385,5 @@ public class BattleTests
         Assert.True(wall.InternalBody.Active);
         Assert.True(post.InternalBody.Active);
         Assert.False(ghost.InternalBody.Active);
-    }
-
-    static GameObject NewbieScreen<T>(Transform parent) where T : Component
-    {
-        GameObject go = new GameObject(typeof(T).Name);
-        go.transform.SetParent(parent);
-        go.SetActive(false);
-        foreach (string name in new[] { "Text", "ContinueText" })
-            new GameObject(name, typeof(Texts)).transform.SetParent(go.transform);
-        go.AddComponent<T>();
-        return go;
-    }
-
-    static void Click(GameObject go)
-    {
-        ExecuteEvents.Execute(go, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
     }
 }

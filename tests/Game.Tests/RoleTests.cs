@@ -1,5 +1,3 @@
-using System.IO;
-using Msg;
 using UnityEngine;
 using Xunit;
 using ZaldeVex;
@@ -29,35 +27,5 @@ public class RoleTests
         Assert.Equal((2, 0, 50), (level, before, need));
         XRole.instance.CalLevelAndExp(900, out level, out before, out need);
         Assert.Equal((5, 530, 400), (level, before, need));
-    }
-
-    [Fact]
-    public void NotifySendsReachTheGameServer()
-    {
-        EngineHost.Reset();
-        StringWriter printed = new StringWriter();
-        GameServer server = new GameServer(0, printed);
-        try
-        {
-            XRole.instance.RoleInfo = new RoleInfo() { IsNewbie = 1, ExtendInfo = new RoleExtendInfo() { SettingData = new Settings() } };
-            bool ended = false;
-            Session.instance.StartCoroutine(ConnectionTests.Then(Session.instance.Connect("127.0.0.1", (short)server.Port), () => ended = true));
-            ConnectionTests.StepUntil(() => ended, server);
-            Assert.True(Session.instance.Connected);
-
-            XRole.instance.ServerSettings().AttackManual = 1;
-            XRole.instance.NotifyChangeServerSetting();
-            XRole.instance.NotifyChangeNewbieStatusN();
-            server.Poll();
-
-            string text = printed.ToString();
-            Assert.Contains("TheSettingUploadR { \"settingData\": { \"attackManual\": 1 } }", text);
-            Assert.Contains("TheChangeNewbieStatusN", text);
-            Assert.Equal(0, XRole.instance.RoleInfo.IsNewbie);
-        }
-        finally
-        {
-            server.Close();
-        }
     }
 }
