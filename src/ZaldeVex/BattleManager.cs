@@ -119,30 +119,14 @@ namespace ZaldeVex
         /// </summary>
         static Battle_Info MakeLocalBattleInfo(MatchingA_Finish match, RoleInfo role)
         {
-            Battle_Info info = new Battle_Info()
-            {
-                BattleId = match.BattleId,
-                BattleLogId = match.BattleLogId,
-                BattleSeed = match.BattleSeed,
-                Mode = match.BattleMode,
-                MapID = match.MapID,
-                TeamNums = match.TeamNums,
-                PlayerNumsPerTeam = match.PlayerNumsPerTeam,
-                MaxLife = match.MaxLife,
-                LocalMode = 1,
-            };
-
+            Battle_Info info = new Battle_Info() { Mode = match.BattleMode };
             Battle_HeroInfo hero = new Battle_HeroInfo() { HeroId = role.CurHero };
             if (role.ExtendInfo != null)
             {
                 foreach (Item item in role.ExtendInfo.Heroes)
                 {
                     if (item.Id == role.CurHero)
-                    {
-                        hero.HeroLevel = item.Level;
                         hero.Trophy = item.Trophy;
-                        hero.TrophyLevel = item.TrophyLevel;
-                    }
                 }
             }
 
@@ -153,11 +137,8 @@ namespace ZaldeVex
                 {
                     PlayerID = i == 0 ? role.Id : 0,
                     UnitID = i + 1,
-                    TeamID = i / match.PlayerNumsPerTeam,
                     IsAI = i == 0 ? 0 : 1,
                     RobotAtkScale100 = 100,
-                    RobotHpScale100 = 100,
-                    UserInfo = new Battle_UserInfo() { NickName = i == 0 ? role.Name : "AI" + i, Level = role.Level },
                     HeroInfo = hero,
                 });
             }

@@ -88,11 +88,8 @@ public class GameServer
             Battle_LoginInR req = new Battle_LoginInR();
             Packer.UnpackMsg(bmsg, req);
             mOut.WriteLine("{0} {1} {2}", from, t, req);
-            Battle_Info info = new Battle_Info() { BattleId = req.BattleID, TeamNums = req.MaxPlayerNums, PlayerNumsPerTeam = 1 };
-            Battle_HeroInfo hero = new Battle_HeroInfo() { HeroId = req.HeroID };
-            foreach (int id in req.SkillIDs)
-                hero.Skills.Add(new Battle_Skill() { SkillID = id, SkillLevel = 1 });
-            info.StaticPlayers.Add(new Battle_StaticPlayerInfo() { PlayerID = req.PlayerID, UnitID = 1, ControllerUnitID = 1, TeamID = req.TeamID, HeroInfo = hero, LoginInfo = req });
+            Battle_Info info = new Battle_Info() { BattleId = req.BattleID };
+            info.StaticPlayers.Add(new Battle_StaticPlayerInfo() { PlayerID = req.PlayerID, UnitID = 1, HeroInfo = new Battle_HeroInfo() { HeroId = req.HeroID } });
             Send(from, info, MsgType.TheBattleInfo);
         }
         else

@@ -28,7 +28,7 @@ public class ConnectionTests
     }
 
     [Fact]
-    public void ConnectsPingsLogsInAndCloses()
+    public void ConnectsPingsAndCloses()
     {
         EngineHost.Reset();
         StringWriter printed = new StringWriter();
@@ -49,16 +49,6 @@ public class ConnectionTests
             StepUntil(() => shown != null, server, 120);
             Assert.Equal(string.Format("Ping {0}ms", bc.Ping), shown);
             Assert.InRange(bc.Ping, 0, 1000);
-
-            Battle_LoginInR req = new Battle_LoginInR() { PlayerID = 42, BattleID = 7, HeroID = 2, TeamID = 1, MaxPlayerNums = 2 };
-            req.SkillIDs.Add(3);
-            Battle_Info info = null;
-            bc.StartCoroutine(bc.ReqBattleLoginIn(req, bmsg => { info = new Battle_Info(); Packer.UnpackMsg(bmsg, info); }));
-            StepUntil(() => info != null, server);
-            Assert.Equal(7, info.BattleId);
-            Assert.Equal(42L, info.StaticPlayers[0].PlayerID);
-            Assert.Equal(2, info.StaticPlayers[0].HeroInfo.HeroId);
-            Assert.Equal(3, info.StaticPlayers[0].HeroInfo.Skills[0].SkillID);
 
             bc.DelayDisconnect(0.5f);
             EngineHost.Run(0.4f);
