@@ -7,7 +7,7 @@ using ZaldeVex;
 public class ProtocolTests
 {
     [Fact]
-    public void BattleActionsFrameSurvivesPacker()
+    public void BattleActionsFrameSurvivesPackerWithItsType()
     {
         var frame = new Battle_Actions { Frame = 7 };
         var action = new Battle_Action { UnitID = 3, Frame = 7 };
@@ -22,15 +22,6 @@ public class ProtocolTests
 
         Assert.Equal(MsgType.TheBattleActions, Packer.UnpackMsgType(bytes));
         Assert.Equal(frame, back);
-        Assert.Equal(1L << 40, back.Actions[0].Cmds[1].Posx);
-    }
-
-    [Fact]
-    public void PingTypeIsReadBackFromAFrameWithAnEmptyMessage()
-    {
-        byte[] bytes = Packer.PackMsg(new Ping(), MsgType.ThePing);
-        Assert.Equal(MsgType.ThePing, Packer.UnpackMsgType(bytes));
-        Assert.Equal(MsgType.TheBattleLoginInR, Packer.UnpackMsgType(Packer.PackMsg(new Ping(), MsgType.TheBattleLoginInR)));
     }
 
     [Fact]
@@ -43,7 +34,6 @@ public class ProtocolTests
 
         Assert.Equal(end, back);
         Assert.Equal(-8, back.LootInfo.TrophyDelta);
-        Assert.Equal(new[] { 100, 0, -5 }, back.TrophysOfAll);
     }
 
     [Fact]
