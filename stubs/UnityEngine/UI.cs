@@ -32,9 +32,9 @@ namespace UnityEngine.UI
         [SerializeField] bool mRaycastTarget = true;
         [SerializeField] Material mMaterial;
 
-        public virtual Color color { get { return mColor; } set { mColor = value; } }
-        public virtual bool raycastTarget { get { return mRaycastTarget; } set { mRaycastTarget = value; } }
-        public virtual Material material { get { return mMaterial; } set { mMaterial = value; } }
+        public Color color { get { return mColor; } set { mColor = value; } }
+        public bool raycastTarget { get { return mRaycastTarget; } set { mRaycastTarget = value; } }
+        public Material material { get { return mMaterial; } set { mMaterial = value; } }
     }
 
     public class Image : Graphic
@@ -59,20 +59,16 @@ namespace UnityEngine.UI
     {
         [SerializeField] string mText = "";
 
-        public virtual string text { get { return mText; } set { mText = value; } }
+        public string text { get { return mText; } set { mText = value; } }
     }
 
     public class Button : MonoBehaviour, IPointerClickHandler
     {
-        public class ButtonClickedEvent : UnityEvent { }
+        public UnityEvent onClick { get; } = new UnityEvent();
 
-        ButtonClickedEvent mOnClick = new ButtonClickedEvent();
-
-        public ButtonClickedEvent onClick { get { return mOnClick; } set { mOnClick = value; } }
-
-        public virtual void OnPointerClick(PointerEventData eventData)
+        public void OnPointerClick(PointerEventData eventData)
         {
-            mOnClick.Invoke();
+            onClick.Invoke();
         }
     }
 
@@ -89,6 +85,6 @@ namespace UnityEngine.UI
     {
         [SerializeField] float mPreferredHeight = -1f;
 
-        public virtual float preferredHeight { get { return mPreferredHeight; } set { mPreferredHeight = value; } }
+        public float preferredHeight { get { return mPreferredHeight; } set { mPreferredHeight = value; } }
     }
 }
