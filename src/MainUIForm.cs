@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The main screen's form (only what the scripts call so far).
+/// The main screen's form (only what the scripts call).
 /// </summary>
 public class MainUIForm : MonoBehaviour
 {

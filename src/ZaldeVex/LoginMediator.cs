@@ -3,7 +3,7 @@ using System.Globalization;
 namespace ZaldeVex
 {
     /// <summary>
-    /// The login screen's logic (only what the scripts call so far).
+    /// The login screen's logic (only what the scripts call).
     /// </summary>
     public class LoginMediator
     {
