@@ -1,8 +1,11 @@
 // The host's part: Unity would load the battle scene and run its loop. This builds the battle scene
-// from the real classes, sets the role as the game server would send it, starts a local battle
-// through BattleManager and runs the engine loop, with held keys given as arguments.
-// Usage: dotnet run --project example -- [seconds] [horizontal] [vertical]
+// from the real classes, sets the role as the game server would send it, starts a battle through
+// BattleManager and runs the engine loop in real time, with held keys given as arguments. The
+// battle is local, or online against the server stand-in on 127.0.0.1 when a port is given.
+// Usage: dotnet run --project example -- [seconds] [horizontal] [vertical] [port]
 using System;
+using System.Diagnostics;
+using System.Threading;
 using System.Globalization;
 using Msg;
 using UnityEngine;
@@ -21,15 +24,32 @@ static class Program
         role.ExtendInfo.Heroes.Add(new Item { Type = TItemType.Ehero, Id = 1, Level = 1, Status = TOwnStatus.Eowned });
         XRole.instance.RoleInfo = role;
         BattleScene.sMatchingInfo = new MatchingA_Finish { LocalMode = 1, BattleMode = TBattleMode.Survive, TeamNums = 2, PlayerNumsPerTeam = 1, MapID = 1, StyleIndex = 1 };
+        bool online = args.Length > 3;
+        if (online)
+        {
+            BattleScene.sMatchingInfo.LocalMode = 0;
+            BattleScene.sMatchingInfo.BattleServerIP = "127.0.0.1";
+            BattleScene.sMatchingInfo.BattleServerPort = int.Parse(args[3]);
+        }
 
         BuildBattleScene();
         Input.SetAxis("Horizontal", h);
         Input.SetAxis("Vertical", v);
-        EngineHost.Run(seconds);
+        // Frames of the real time that has passed, as Unity runs them: the server's frames come in
+        // real time.
+        Stopwatch clock = Stopwatch.StartNew();
+        for (float last = 0, now = 0; now < seconds; Thread.Sleep(10))
+        {
+            now = Math.Min(seconds, (float)clock.Elapsed.TotalSeconds);
+            EngineHost.Step(now - last);
+            last = now;
+        }
 
         foreach (Player player in BattleManager.instance.GetPlayers())
             Console.WriteLine("{0}{1} at {2}", player.name, player == BattleManager.instance.mPlayer ? " (hero)" : "", player.transform.position);
-        Console.WriteLine("local lockstep frames: {0}", LockstepLocalServer.instance.mLockFrame);
+        if (!online)
+            Console.WriteLine("local lockstep frames: {0}", LockstepLocalServer.instance.mLockFrame);
+        BattleManager.instance.SetState(BattleManager.State.Ended);
     }
 
     // The battle scene: a camera, the canvas with its pop-up layer and mask, the battle screen with

@@ -310,13 +310,20 @@ public class BattleTests
             Assert.Equal(5, bm.BattleInfo.BattleId);
             Assert.Equal(7L, bm.mPlayer.StaticInfo.PlayerID);
 
+            // The server's frames come every 0.1 s of real time; the held stick goes out again in
+            // each, and each moves the hero right by a frame's step.
+            Vector3 start = bm.mPlayer.transform.position;
+            float perFrame = bm.mPlayer.GetComponent<MoveComponent>().mSpeed * 0.1f;
             Input.SetAxis("Horizontal", 1);
-            for (int i = 0; i < 30; i++)
+            for (int i = 0; i < 400 && bm.mPlayer.transform.position.x - start.x < 5 * perFrame; i++)
             {
                 EngineHost.Step();
                 server.Poll();
+                System.Threading.Thread.Sleep(5);
             }
-            Assert.Contains("TheBattleCmd { \"unitID\": 1, \"cmd\": \"Move\", \"param1\": 1000 }", printed.ToString());
+            Assert.Equal(start.x + 5 * perFrame, bm.mPlayer.transform.position.x, 3);
+            Assert.Equal(start.z, bm.mPlayer.transform.position.z, 3);
+            Assert.True(printed.ToString().Split("TheBattleCmd { \"unitID\": 1, \"cmd\": \"Move\", \"param1\": 1000 }").Length > 5);
 
             bm.SetState(BattleManager.State.Ended);
             EngineHost.Step();
