@@ -1,5 +1,5 @@
-// Stands in for the Unity engine's runtime services (Time, Input, Screen, Debug, Random, Resources,
-// LayerMask, GUI) and its plain components and assets (Camera, Canvas, CanvasGroup, Animation,
+// Stands in for the Unity engine's runtime services (Time, Input, Screen, Debug, Application, Random,
+// Resources, LayerMask, GUI) and its plain components and assets (Camera, Canvas, CanvasGroup, Animation,
 // MeshRenderer, Mesh, Material, Texture, Sprite, TextAsset). Nothing is drawn; art is a blank
 // placeholder named by its path.
 using System;
@@ -62,6 +62,12 @@ namespace UnityEngine
         public static void LogFormat(string format, params object[] args) { Console.WriteLine(format, args); }
         public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); }
         public static void LogException(Exception exception) { Console.Error.WriteLine("Exception: " + exception); }
+    }
+
+    // The device's part: OpenURL writes the url to the console in place of opening it.
+    public static class Application
+    {
+        public static void OpenURL(string url) { Console.WriteLine("OpenURL " + url); }
     }
 
     public static class Random

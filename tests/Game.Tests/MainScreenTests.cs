@@ -144,26 +144,42 @@ public class MainScreenTests
     }
 
     [Fact]
-    public void OpenHintUpdateMakesMaskAndPromptUnderTheCanvasOnceAndReusesThemWithTheLatestUrl()
+    public void HintUpdateOpensUnderTheCanvasOpensItsUrlClosesAndReopensWithTheLatestUrl()
     {
         EngineHost.Reset();
         Transform canvas = UI("Canvas").transform;
         Prefab("UIForm/SkillInfoMask", UI("SkillInfoMask"));
-        Prefab("Main/hintUpdate", UI("hintUpdate")).AddComponent<XHintUpdate>();
+        GameObject prefab = Prefab("Main/hintUpdate", UI("hintUpdate"));
+        UI("BtnUpdate", prefab.transform);
+        UI("BtnClose", prefab.transform);
+        prefab.AddComponent<XHintUpdate>();
+        System.IO.TextWriter console = System.Console.Out;
+        System.IO.StringWriter opened = new System.IO.StringWriter();
+        System.Console.SetOut(opened);
+        try
+        {
+            XOpenInterface.instance.OpenHintUpdate("http://127.0.0.1/v1");
+            Assert.Equal(2, canvas.childCount);
+            XHintUpdate hint = canvas.GetComponentInChildren<XHintUpdate>();
+            Assert.Same(canvas.GetChild(0).gameObject, hint.mGoMask);
+            Click(hint.transform.Find("BtnUpdate"));
+            Assert.Equal("OpenURL http://127.0.0.1/v1", opened.ToString().Trim());
 
-        XOpenInterface.instance.OpenHintUpdate("http://127.0.0.1/v1");
-        Assert.Equal(2, canvas.childCount);
-        XHintUpdate hint = canvas.GetComponentInChildren<XHintUpdate>();
-        Assert.Same(canvas.GetChild(0).gameObject, hint.mGoMask);
-        Assert.Equal("http://127.0.0.1/v1", hint.mUpdateUrl);
+            Click(hint.transform.Find("BtnClose"));
+            Assert.False(hint.gameObject.activeSelf);
+            Assert.False(hint.mGoMask.activeSelf);
 
-        hint.gameObject.SetActive(false);
-        hint.mGoMask.SetActive(false);
-        XOpenInterface.instance.OpenHintUpdate("http://127.0.0.1/v2");
-        Assert.Equal(2, canvas.childCount);
-        Assert.True(hint.gameObject.activeSelf);
-        Assert.True(hint.mGoMask.activeSelf);
-        Assert.Equal("http://127.0.0.1/v2", hint.mUpdateUrl);
+            XOpenInterface.instance.OpenHintUpdate("http://127.0.0.1/v2");
+            Assert.Equal(2, canvas.childCount);
+            Assert.True(hint.gameObject.activeSelf);
+            Assert.True(hint.mGoMask.activeSelf);
+            Click(hint.transform.Find("BtnUpdate"));
+            Assert.EndsWith("OpenURL http://127.0.0.1/v2", opened.ToString().Trim());
+        }
+        finally
+        {
+            System.Console.SetOut(console);
+        }
     }
 
     // The role: skills 1..f in both formations, the next `owned` ones owned outside them, the next
