@@ -64,23 +64,24 @@ namespace ZaldeVex
         }
 
         /// <summary>
-        /// level: the level reached with exp in all; before: the exp gained inside that level;
-        /// need: the exp that level needs (NeedExp). Past the last level, the last level.
+        /// For exp in all: inside, the exp gained inside the level reached; need, the exp that level
+        /// needs (NeedExp); missing, the exp still missing to the next level. Past the last level,
+        /// the last level, with nothing missing.
         /// </summary>
-        public void CalLevelAndExp(int exp, out int level, out int before, out int need)
+        public void CalLevelAndExp(int exp, out int inside, out int need, out int missing)
         {
-            level = 0;
-            before = exp;
+            inside = exp;
             need = 0;
             foreach (Config.exp.Types.Record r in CfgMgr.GetTable<Config.exp>().Records)
             {
-                level = r.Id;
                 need = r.NeedExp;
-                if (before < r.NeedExp)
+                missing = r.NeedExp - inside;
+                if (missing > 0)
                     return;
-                before -= r.NeedExp;
+                inside -= r.NeedExp;
             }
-            before += need;
+            inside += need;
+            missing = 0;
         }
 
         public HeroData GetHeroData(int id)

@@ -351,7 +351,8 @@ public class BattleScreensTests
         bm.BattleInfo.VsPlayer = 1;
         BattleEndPopUIForm f = Results();
         Transform t = f.transform;
-        Battle_EndMeA a = new Battle_EndMeA { TeamRank = 1, LootInfo = new Battle_Loot { TrophyDelta = 30, ExpDelta = 15, Score = 20, NormalDustDelta = 10, BuffDustDeltaWin = 5, BuffDustDeltaMVP = 3, BuffDustBonus = 2, TotalDustDelta = 20, BuffDustDeltaDoubldBuff = 4 } };
+        XRole.instance.RoleInfo.Exp = 30;
+        Battle_EndMeA a = new Battle_EndMeA { TeamRank = 1, LootInfo = new Battle_Loot { TrophyDelta = 30, ExpDelta = 25, Score = 20, NormalDustDelta = 10, BuffDustDeltaWin = 5, BuffDustDeltaMVP = 3, BuffDustBonus = 2, TotalDustDelta = 20, BuffDustDeltaDoubldBuff = 4 } };
         XRole.instance.LootInfo = a;
 
         f.gameObject.SetActive(true);
@@ -381,9 +382,12 @@ public class BattleScreensTests
         Assert.Equal("+30", f.mIsWin.text);
         Assert.Equal("500", f.mTrophyAll.text);
         Assert.Equal(" +20", f.mIntegralLabel.text);
+        // 30 exp is 10 inside level 2 (20 for level 1); +25: 35 of level 2's 50.
+        Assert.Equal("35/50", Text(t, "RewardCon/ExpCon/SliderCon/SliderExpIcon/SliderText"));
+        Assert.Equal(0.2f, t.Find("RewardCon/ExpCon/SliderCon/SliderFoward").GetComponent<Images>().fillAmount, 3);
 
         EngineHost.Run(0.6f);
-        Assert.Equal("EXP +15", Text(t, "RewardCon/ExpCon/SliderCon/ExpIcon/TopText"));
+        Assert.Equal("EXP +25", Text(t, "RewardCon/ExpCon/SliderCon/ExpIcon/TopText"));
         Assert.Equal("+30", Text(t, "RewardCon/TrophyBg/TrophyIcon/Text"));
         // The dust rows appear from 0.75 s, 0.15 s apart.
         Assert.False(f.mDustCon.activeSelf);

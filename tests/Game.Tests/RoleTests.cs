@@ -19,13 +19,13 @@ public class RoleTests
     public void LevelAndExpCrossALevelBoundary()
     {
         EngineHost.Reset();
-        int level, before, need;
+        int inside, need, missing;
         // exp: level 1 needs 20, level 2 needs 50, ... level 5 (the last) needs 400.
-        XRole.instance.CalLevelAndExp(19, out level, out before, out need);
-        Assert.Equal((1, 19, 20), (level, before, need));
-        XRole.instance.CalLevelAndExp(20, out level, out before, out need);
-        Assert.Equal((2, 0, 50), (level, before, need));
-        XRole.instance.CalLevelAndExp(900, out level, out before, out need);
-        Assert.Equal((5, 530, 400), (level, before, need));
+        XRole.instance.CalLevelAndExp(19, out inside, out need, out missing);
+        Assert.Equal((19, 20, 1), (inside, need, missing));
+        XRole.instance.CalLevelAndExp(20, out inside, out need, out missing);
+        Assert.Equal((0, 50, 50), (inside, need, missing));
+        XRole.instance.CalLevelAndExp(900, out inside, out need, out missing);
+        Assert.Equal((530, 400, 0), (inside, need, missing));
     }
 }
