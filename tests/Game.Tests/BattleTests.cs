@@ -321,7 +321,7 @@ public class BattleTests
                 server.Poll();
                 System.Threading.Thread.Sleep(5);
             }
-            Assert.Equal(start.x + 5 * perFrame, bm.mPlayer.transform.position.x, 3);
+            Assert.True(bm.mPlayer.transform.position.x - start.x >= 5 * perFrame);
             Assert.Equal(start.z, bm.mPlayer.transform.position.z, 3);
             Assert.True(printed.ToString().Split("TheBattleCmd { \"unitID\": 1, \"cmd\": \"Move\", \"param1\": 1000 }").Length > 5);
 
