@@ -32,6 +32,8 @@ public class XNewOrganizeTeamHeroItem : MonoBehaviour
 			}
 			XRole.HeroData heroData = XRole.instance.GetHeroData( heroId );
 
+			mName.transform.parent.gameObject.SetActive(true);
+
 			mHeroIcon.sprite   = Resources.Load<Sprite>("Images/MainImage/iconHero"+heroId);
 			mName.text         = XRole.instance.RoleInfo.Name;
 			mLongRoleId        = XRole.instance.RoleInfo.Id;
@@ -44,8 +46,7 @@ public class XNewOrganizeTeamHeroItem : MonoBehaviour
 
 	public void Vacancy()
 	{
-		// Hides the name's parent, so a later fill must re-show it, as the RoleBriefInfo overload
-		// does.
+		// Hides the name's parent, so a later fill must re-show it, as both fills do.
 		mName.transform.parent.gameObject.SetActive(false);
 		mHeroIcon.sprite    = Resources.Load<Sprite>("Images/MainImage/teamEmpty");
 		mArrow.color        = new Color(1,1,1,0);

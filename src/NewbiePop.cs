@@ -76,7 +76,7 @@ public class NewBiePop : MonoBehaviour
 
     /// <summary>
     /// mIsOpenUI becomes true 0.15 seconds after opening. isCanBack only takes effect when a button
-    /// label is given.
+    /// label is given; the countdown then starts from 6 again.
     /// </summary>
     public void InitItem(System.Action callBack, string tittle, string btnNext = null, string textureName = null, bool isCanBack = false)
     {
@@ -94,6 +94,8 @@ public class NewBiePop : MonoBehaviour
             mBtnNext.text = ZaldeVex.Translator.Instance.GetText(btnNext);
 
             mBackLogin = isCanBack;
+            mCDTime = 6;
+            mTimer = 0;
         }
 
         // A named texture swaps the child image under the title's parent in place of the text; the
@@ -106,6 +108,7 @@ public class NewBiePop : MonoBehaviour
             }
             mImageDes = mTittle.transform.parent.Find(textureName).gameObject;
             mImageDes.SetActive(true);
+            mDes.gameObject.SetActive(false);
         }
         else
         {
@@ -119,10 +122,11 @@ public class NewBiePop : MonoBehaviour
 
     /// <summary>
     /// The callback is cleared after use, so a tap during the closing animation does not run it
-    /// again.
+    /// again; the countdown stops with it.
     /// </summary>
     void GoContinue()
     {
+        mBackLogin = false;
         if (mCallBack != null)
         {
             mIsOpenUI = false;

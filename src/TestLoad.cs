@@ -41,7 +41,7 @@ public class TestLoad : MonoSingleton<TestLoad> {
     }
 
 
-    void FixedUpdate()
+    void LateUpdate()
     {
          if (Input.GetMouseButtonDown(0))
         {
@@ -188,7 +188,7 @@ public class TestLoad : MonoSingleton<TestLoad> {
         {
             int len = des.IndexOf("}}");
             string strr = des.Substring(len + 2);
-            len = strr.IndexOf("{{");
+            len = strr.IndexOf("{");
             strr = strr.Substring(0, len);
             sb.Append(strr);
 
@@ -236,9 +236,9 @@ public class TestLoad : MonoSingleton<TestLoad> {
         {
             return null;
         }
-        // Takes len1 - 1 characters, which drops the last character before the closing brace found
-        // in str.
-        stringPropertyList.Add(des.Substring(index, len1 - 1));
+        // Takes the characters up to the closing brace found in str, one fewer when the start index
+        // moved past a doubled brace.
+        stringPropertyList.Add(des.Substring(index, len2 == 0 ? len1 - 1 : len1));
         if (len2 == -1)
         {
             return stringPropertyList;

@@ -280,12 +280,11 @@ public class XSpawnSkillGrids : MonoBehaviour {
 			if (i > 10 && i <= 15)
 			{
 				pair.Value.mXCard.mMiddleSkillGroupMin = mAI_;
-				// This row uses a threshold of 30, while every other row uses 100.
-				if (mHE_Bool == false || mHE < 30)
+				if (mHE_Bool == false || mHE < 100)
 				{
 					pair.Value.mXCard.mMiddleSkillGroupMax = mHE_;
 				}
-				if (mHE_Bool == true && mHE > 30)
+				if (mHE_Bool == true && mHE > 100)
 				{
 					pair.Value.mXCard.mMiddleSkillGroupMax = 2f;
 				}
@@ -595,10 +594,13 @@ public class XSpawnSkillGrids : MonoBehaviour {
         {
 			mMiddleSkillGrid.transform.parent.parent.gameObject.SetActive(true);
 		}
-        // The group height grows by 355 for each row of five cards: 710, 1065, 1420, 1775. From 1
-        // to 5 cards no resize happens here, unlike the lower group; above 25 the height is left
-        // as it was.
-        if (spawnSkillMiddleCount > 5 && spawnSkillMiddleCount <= 10)
+        // The group height grows by 355 for each row of five cards: 355, 710, 1065, 1420, 1775, as
+        // in the lower group; above 25 the height is left as it was.
+        if (spawnSkillMiddleCount > 0 && spawnSkillMiddleCount <= 5)
+        {
+			ExtractMethod_UpdateGroupPosition(mMainUIForm.mXPanelSkill.mLayoutElement_MiddleSkillGroup, mMainUIForm.mXPanelSkill.mRectMiddleSkillGroup, mSkillGridHeight, mMiddleSkillGrid_Move_Rect);
+		}
+		else if (spawnSkillMiddleCount > 5 && spawnSkillMiddleCount <= 10)
         {
 			ExtractMethod_UpdateGroupPosition(mMainUIForm.mXPanelSkill.mLayoutElement_MiddleSkillGroup, mMainUIForm.mXPanelSkill.mRectMiddleSkillGroup, 710, mMiddleSkillGrid_Move_Rect);
 		}
@@ -632,9 +634,8 @@ public class XSpawnSkillGrids : MonoBehaviour {
 		#region mDownSkillGrid 
 		sw1 = Stopwatch.StartNew();
 		int spawnSkillDownCount = XRole.instance.GetUnownedSkillDatas().Count;
-		// With zero unowned cards the grandparent and the wait-collect parent are hidden. The else
-		// branch only activates the grid and the label themselves, so a parent hidden earlier
-		// stays hidden.
+		// With zero unowned cards the grandparent and the wait-collect parent are hidden; with
+		// some, they are shown again along with the grid and the label themselves.
 		if (spawnSkillDownCount == 0)
 		{
 			mDownSkillGrid.parent.parent.gameObject.SetActive(false);
@@ -642,6 +643,8 @@ public class XSpawnSkillGrids : MonoBehaviour {
         }
         else
         {
+			mDownSkillGrid.parent.parent.gameObject.SetActive(true);
+			mTraWaitCollectSkill.parent.gameObject.SetActive(true);
 			mDownSkillGrid.gameObject.SetActive(true);
 			mTraWaitCollectSkill.gameObject.SetActive(true);
         }

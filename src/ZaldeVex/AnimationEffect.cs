@@ -15,7 +15,7 @@ public class AnimationEffect :MonoBehaviour
             {
                 return mInstance;
             }
-            return mInstance = new AnimationEffect();
+            return mInstance = new GameObject("AnimationEffect").AddComponent<AnimationEffect>();
         }
     }
     private AnimationEffect()
@@ -33,7 +33,7 @@ public class AnimationEffect :MonoBehaviour
             realNum = 10000;
 
         // Bands map the count to a number of coin sprites, e.g. 5 -> 10, 55 -> 15, 550 -> 20 + 5*2
-        // = 30, 5500 -> 40 + 5*3 = 55.
+        // = 30, 5500 -> 40 + 5*3 = 55, 10000 -> 40 + 10*3 = 70.
         if (realNum < 10)
         {
             realNum = 10 + 0;
@@ -46,7 +46,7 @@ public class AnimationEffect :MonoBehaviour
         {
             realNum = 20 + realNum / 100 * 2;
         }
-        else if (realNum < 10000)
+        else if (realNum <= 10000)
         {
             realNum = 40 + realNum / 1000 * 3;
         }

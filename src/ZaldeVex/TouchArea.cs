@@ -87,8 +87,7 @@ namespace ZaldeVex
             if (!mFirstInDrag)
             {
                 float distance = XMath.FastDistanceXY(mDragOldPos, dragNewPos);
-                mDragOldPos = dragNewPos;
-                // Drag events that moved under 3 px since the previous event are dropped.
+                // Drag events that moved under 3 px since the last event taken are dropped.
                 if (distance < 3)
                 {
                     return;

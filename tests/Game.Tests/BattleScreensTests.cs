@@ -616,6 +616,20 @@ public class BattleScreensTests
         EngineHost.Run(2f);
         Assert.Equal(1, called);
         Assert.Same(go, GameObjPool.instance.Pool("Battle/NewBiePop", bm.mPopUp));
+
+        // Reused, it counts down from 6 again; a tap stops the countdown, and a reuse without a
+        // button label does not continue on its own.
+        pop.InitItem(() => called++, "MVP", "NEXT", null, true);
+        EngineHost.Run(0.3f);
+        Assert.Equal("Next(6)", pop.mBtnNext.text);
+        Assert.Equal(1, called);
+        Tap(go.transform.Find("BtnNext"));
+        EngineHost.Run(0.3f);
+        Assert.Same(go, GameObjPool.instance.Pool("Battle/NewBiePop", bm.mPopUp));
+        pop.InitItem(() => called++, "MVP");
+        EngineHost.Run(8f);
+        Assert.Equal(2, called);
+        Assert.True(go.activeSelf);
     }
 
     [Fact]

@@ -185,6 +185,8 @@ public class FrameworkTests
         end.position = new Vector3(5, 4, 0);
         int before = AnimationEffect.mLiGoDust.Count;
 
+        // 10000 coins' worth and more fly as 70 coins.
+        Assert.Equal(70, AnimationEffect.GetAnimNum(20000));
         // 5 coins' worth flies as 10 coins, one every 0.1 s; the first lands at 1.5 s.
         AnimationEffect.AnimationGetCoin(start, end, 5, parent, "coin");
         Assert.Equal(RenderMode.ScreenSpaceCamera, main.mCanvas.renderMode);

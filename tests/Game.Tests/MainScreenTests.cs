@@ -302,13 +302,25 @@ public class MainScreenTests
         Assert.Same(grids.mMiddleSkillGrid, lower.mXCard.transform.parent);
         Assert.Equal(1, lower.mGroup);
         Assert.Equal(0, lower.mXCard.mIntPosiion);
+
+        // Nothing to collect hides the lower group; cards to collect on the next refresh show it
+        // again, and five middle cards take the middle group back to one row.
+        Role(0, 6, 0);
+        grids.ClearData();
+        grids.UpdatePanelData();
+        Assert.False(grids.mDownSkillGrid.parent.parent.gameObject.activeSelf);
+        Role(0, 5, 1);
+        grids.ClearData();
+        grids.UpdatePanelData();
+        Assert.Equal(355f, Height(panel.mLayoutElement_MiddleSkillGroup));
+        Assert.True(grids.mDownSkillGrid.parent.parent.gameObject.activeSelf);
+        Assert.True(grids.mTraWaitCollectSkill.parent.gameObject.activeSelf);
     }
 
-    // Rows of five cards, 355 high each: the middle group is sized from its second row on (1 to
-    // 5 cards leave it as it was), the lower group from its first; an empty group is hidden.
+    // Rows of five cards, 355 high each, from the first row on; an empty group is hidden.
     [Theory]
     [InlineData(0, 6, 100f, 710f)]
-    [InlineData(5, 1, 100f, 355f)]
+    [InlineData(5, 1, 355f, 355f)]
     [InlineData(11, 0, 1065f, 100f)]
     public void SkillGroupsGrowByRowsOfFive(int owned, int unowned, float middleHeight, float downHeight)
     {
@@ -375,8 +387,7 @@ public class MainScreenTests
 
     // Middle cards take their row's ratios by five (rows 1-5 from points 3/2, 6/5, 8/7, 10/9,
     // 20/19), lower cards likewise (12/11, 14/13, ...); Max is pinned to 2 past a point above the
-    // top edge by more than 100 (30 on the third row), kept when exactly at it, and a card past
-    // the 25th gets nothing.
+    // top edge by more than 100, kept when exactly at it, and a card past the 25th gets nothing.
     [Fact]
     public void CardRatiosGoByRowsOfFive()
     {
@@ -394,7 +405,7 @@ public class MainScreenTests
         grids.ComputingDistanceForDisappear();
         grids.RecordVNPForDisappear();
 
-        float[,] middle = { { 0.9f, 2f }, { 0.8f, 0.8f }, { 0.7f, 2f }, { 0.6f, 0.95f }, { 0.4f, -1f } };
+        float[,] middle = { { 0.9f, 2f }, { 0.8f, 0.8f }, { 0.7f, 0.95f }, { 0.6f, 0.95f }, { 0.4f, -1f } };
         for (int i = 0; i < 25; i++) AssertRatios(manager.mDicMiddleSkillGrid1[i + 1], middle[i / 5, 0], middle[i / 5, 1]);
         AssertRatios(manager.mDicMiddleSkillGrid1[26], -1f, -1f);
         for (int i = 0; i < 5; i++) AssertRatios(manager.mDicDownSkillCard[27 + i], 0.2f, 0.9f);
@@ -693,6 +704,7 @@ public class MainScreenTests
     public void GetDesTakesTheBracesOffItsPlaceholders()
     {
         Assert.Equal("hp 100 in 3s", TestLoad.GetDes("hp {{100}} in {{3}}s"));
+        Assert.Equal("hp 100 in 3s", TestLoad.GetDes("hp {{100}} in {3}s"));
         Assert.Null(TestLoad.GetDes("no placeholder"));
     }
 }
