@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The main screen's form (only what the scripts call).
+/// The main screen's form.
 /// </summary>
 public class MainUIForm : MonoBehaviour
 {

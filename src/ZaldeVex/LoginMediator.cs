@@ -3,7 +3,7 @@ using System.Globalization;
 namespace ZaldeVex
 {
     /// <summary>
-    /// The login screen's logic (only what the scripts call).
+    /// The login screen's logic.
     /// </summary>
     public class LoginMediator
     {

@@ -15,7 +15,7 @@ public class BattleTests
     const int KHeroId = 1;
     const int KBulletId = 1;
 
-    // The battle scene as the lead builds it: a BattleManager and the battle screen (inactive until
+    // The battle scene: a BattleManager and the battle screen (inactive until
     // the battle starts) holding the stick: TouchArea / JoystickBG (Joystick, 200 wide, at 300,300)
     // / joyArrow, Image (the knob, 60 wide).
     static BattleManager StartBattle(MatchingA_Finish match, int isNewbie = 0, System.Action<BattleManager> setup = null)

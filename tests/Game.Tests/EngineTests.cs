@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Xunit;
 using ZaldeVex;
 
-// The first commit's engine-only scripts, run by the engine stand-in as Unity runs them.
+// The engine-only scripts, run by the engine stand-in as Unity runs them.
 public class EngineTests
 {
     class Probe : MonoSingleton<Probe> { }

@@ -8,7 +8,7 @@ using Xunit;
 using ZaldeVex;
 using ZaldeVex.UIFormawork;
 
-// The game's framework, run through the first commit's scripts by the engine stand-in.
+// The game's framework, run through the game's scripts by the engine stand-in.
 public class FrameworkTests
 {
     static void Send<T>(GameObject go, ExecuteEvents.EventFunction<T> function) where T : IEventSystemHandler

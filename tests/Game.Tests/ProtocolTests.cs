@@ -25,7 +25,7 @@ public class ProtocolTests
     }
 
     [Fact]
-    public void GivenMessageWithNestedGivenMessageRoundTrips()
+    public void BattleEndMeAWithNestedLootRoundTrips()
     {
         var end = new Battle_EndMeA { BattleId = 11, TeamRank = 2, LootInfo = new Battle_Loot { TrophyDelta = -8, ExpDelta = 30 } };
         end.TrophysOfAll.Add(new[] { 100, 0, -5 });
