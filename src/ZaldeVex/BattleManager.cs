@@ -106,7 +106,7 @@ namespace ZaldeVex
 
             BattleClient.instance.RegisterOpFunc(MsgType.TheBattleActions, OnBattleActions);
             mBattleUI.SetActive(true);
-            Joystick.instance.mInputSysTem += OnJoystick;
+            Joystick.instance.mInputSystem += OnJoystick;
             mState = State.Playing;
 
             if (mLocalMode)

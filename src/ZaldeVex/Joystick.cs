@@ -10,7 +10,7 @@ namespace ZaldeVex
         public Transform mSmall;
         InputComponent mInput;
         Rect mJoystick;
-        Images mBigIamge;
+        Images mBigImage;
         Images mJoyArrow;
         float mBigRadiu;
         float mSmallRadiu;
@@ -19,12 +19,11 @@ namespace ZaldeVex
         float v;
         Vector3 mSmallEul, mBigEul;
 
-        public event InputComSystem mInputSysTem;
+        public event InputComSystem mInputSystem;
 
         void Awake()
         {
-            float screenW = Screen.width;
-            float screenTran = screenW / 1920f;
+            float screenTran = Screen.width / 1920f;
             // The InputComponent is added here at runtime, so it must not already exist on the
             // object.
             mInput = this.gameObject.AddComponent<InputComponent>();
@@ -48,8 +47,8 @@ namespace ZaldeVex
                 }
             }
             //UI触发
-            if(mInputSysTem!=null)
-            mInputSysTem(h, v);
+            if(mInputSystem!=null)
+            mInputSystem(h, v);
         }
     }
 }

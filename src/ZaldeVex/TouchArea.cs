@@ -12,7 +12,7 @@ namespace ZaldeVex
     {
         InputComponent mInput;
         GameObject mJoystick;
-        Images mBigIamge;
+        Images mBigImage;
         Rect mRect;
         Images mJoyArrow;
         private Transform mSmall;//小圆根节点
@@ -34,16 +34,15 @@ namespace ZaldeVex
         {
             mMoveCom = MonoSingleton<BattleManager>.instance.mPlayer.GetComponent<MoveComponent>();
 
-            float screenW = Screen.width;
             // Scale from canvas units to screen pixels, e.g. 1080 px wide on a 1920 canvas gives
             // 0.5625, so the radii match eventData.position.
-            float screenTran = screenW / MonoSingleton<BattleManager>.instance.CanvasResolutionX;
+            float screenTran = Screen.width / MonoSingleton<BattleManager>.instance.CanvasResolutionX;
 
             mJoystick = transform.Find("JoystickBG").gameObject;
-            mBigIamge = mJoystick.GetComponent<Images>();
+            mBigImage = mJoystick.GetComponent<Images>();
             mJoyArrow = mJoystick.transform.Find("joyArrow").GetComponent<Images>();
             mRect = mJoystick.GetComponent<RectTransform>().rect;
-            mSmall = mJoystick.transform.Find("Image").transform;
+            mSmall = mJoystick.transform.Find("Image");
             mSmallRadiu = mSmall.GetComponent<RectTransform>().rect.width / 2 * screenTran;
             mJoyArrow.gameObject.SetActive(false);
             mBigRadiu = mRect.width / 2 * screenTran;
@@ -61,7 +60,7 @@ namespace ZaldeVex
             if (isPoint || MonoSingleton<Joystick>.instance.isPoint || mMoveCom.isDeath)
                 return;
 
-            DownJoysitic(eventData);
+            DownJoystick(eventData);
 
             // The first drag skips the 3 px check below, since mDragOldPos is still zero then.
             mFirstInDrag = true;//首次点击
@@ -97,22 +96,21 @@ namespace ZaldeVex
 
             if (mFirstInDrag)
             {
-                mBigIamge.color = Color.white;
+                mBigImage.color = Color.white;
                 //小圆改成选中样式
-                Color color = Color.white;
-                mSmall.GetComponent<Images>().color = color;
+                mSmall.GetComponent<Images>().color = Color.white;
             }
 
             //当前每个坐标同时获得对应的向量,normalized当向量的模为0时返回为0
-            Vector3 normal = (dragNewPos - (Vector3)mJoystick.transform.position).normalized;
+            Vector3 normal = (dragNewPos - mJoystick.transform.position).normalized;
             //拉出摇杆距离原点的长度
-            float pD = XMath.FastDistanceXY(mJoystick.transform.position, eventData.position);
+            float dragDistance = XMath.FastDistanceXY(mJoystick.transform.position, eventData.position);
             // The knob is held within mBigRadiu - mSmallRadiu of the centre, e.g. 100 and 30 allow
             // at most 70.
-            if (pD >= mBigRadiu - mSmallRadiu)
+            if (dragDistance >= mBigRadiu - mSmallRadiu)
             {
                 //四面防出界
-                mSmall.transform.position = normal * (mBigRadiu - mSmallRadiu) + mJoystick.transform.position;
+                mSmall.position = normal * (mBigRadiu - mSmallRadiu) + mJoystick.transform.position;
             }
             else
             {
@@ -130,27 +128,26 @@ namespace ZaldeVex
             // The arrow's z angle is the direction angle plus 270, e.g. straight right gives 270.
             mJoyArrow.transform.localEulerAngles = new Vector3(rotationVector.x, rotationVector.y, 270 + rotationVector.z);
             // The arrow sits on the rim, mBigRadiu from the base centre.
-            mJoyArrow.transform.position = normal * mBigRadiu + (Vector3)mBigIamge.transform.position;
+            mJoyArrow.transform.position = normal * mBigRadiu + mBigImage.transform.position;
 
             mFirstInDrag = false;
         }
 
         //首次点击标题可以移动,当移动到超过圆半径的一半时且当前距离小于圆面积,则摇杆跟着小圆移动,当为负时则小圆移动到超出震动区域的区域时摇杆跟着小圆移动电
-        private void DownJoysitic(PointerEventData eventData)
+        private void DownJoystick(PointerEventData eventData)
         {
             isPoint = true;
             mPointId = eventData.pointerId;
-            mBigIamge.color = Color.white;
+            mBigImage.color = Color.white;
             //小圆改成选中样式
-            Color color = Color.white;
-            mSmall.GetComponent<Images>().color = color;
+            mSmall.GetComponent<Images>().color = Color.white;
 
             //当前手指的单位法向量，射线向量坐标
             Vector3 handP = eventData.position;
             //当前每个坐标的单位向量
-            Vector3 normal = (handP - (Vector3)mJoystick.transform.position).normalized;
+            Vector3 normal = (handP - mJoystick.transform.position).normalized;
             //当前向量
-            float pointDis = (handP - (Vector3)mJoystick.transform.position).magnitude;
+            float pointDis = (handP - mJoystick.transform.position).magnitude;
             //点击到原点距离长度
             float distance = Vector2.Distance(mJoystick.transform.position, eventData.position);
             //首次点击处于当前的正左方或正下方则不需要移动摇杆
@@ -158,18 +155,18 @@ namespace ZaldeVex
             {
                 if (distance >= mBigRadiu - mSmallRadiu)
                 {//四面防出界
-                    mSmall.transform.position = normal * (mBigRadiu - mSmallRadiu) + mJoystick.transform.position;
+                    mSmall.position = normal * (mBigRadiu - mSmallRadiu) + mJoystick.transform.position;
                 }
                 else
                 {//当点击震动区域时移动小圆
-                    mSmall.transform.position = eventData.position;
+                    mSmall.position = eventData.position;
                 }
                 mInput.mHorizontal = normal.x;
                 mInput.mVertical = normal.y;
                 mJoyArrow.gameObject.SetActive(true);
                 Vector3 rotationVector = Quaternion.FromToRotation(new Vector3(1, 0, 0), normal).eulerAngles;
                 mJoyArrow.transform.localEulerAngles = new Vector3(rotationVector.x, rotationVector.y, 270 + rotationVector.z);
-                mJoyArrow.transform.position = normal * mBigRadiu + (Vector3)mBigIamge.transform.position;
+                mJoyArrow.transform.position = normal * mBigRadiu + mBigImage.transform.position;
             }
             else
             {
@@ -178,11 +175,11 @@ namespace ZaldeVex
                 if (distance >= mBigRadiu + mSmallRadiu / 2)
                 {
                     mJoystick.transform.position = normal * (mBigRadiu + mSmallRadiu / 2) + mJoystick.transform.position;
-                    mSmall.transform.position = eventData.position;
+                    mSmall.position = eventData.position;
                     //当点击偏远点时则直接将小圆移动到震动区
                     if (distance >= mBigRadiu * 2)
                     {
-                        mSmall.transform.position = normal * (mBigRadiu - mSmallRadiu) + mJoystick.transform.position;
+                        mSmall.position = normal * (mBigRadiu - mSmallRadiu) + mJoystick.transform.position;
                     }
 
                     mInput.mHorizontal = normal.x;
@@ -190,7 +187,7 @@ namespace ZaldeVex
                     mJoyArrow.gameObject.SetActive(true);
                     Vector3 rotationVector = Quaternion.FromToRotation(new Vector3(1, 0, 0), normal).eulerAngles;
                     mJoyArrow.transform.localEulerAngles = new Vector3(rotationVector.x, rotationVector.y, 270 + rotationVector.z);
-                    mJoyArrow.transform.position = normal * mBigRadiu + (Vector3)mBigIamge.transform.position;
+                    mJoyArrow.transform.position = normal * mBigRadiu + mBigImage.transform.position;
                 }
                 else
                 {
@@ -222,7 +219,7 @@ namespace ZaldeVex
         public void PlaceJoy()
         {
             //恢复为默认样式
-            mBigIamge.alpha = 0.5f;
+            mBigImage.alpha = 0.5f;
             mSmall.GetComponent<Images>().alpha = 0.5f;
 
             mSmall.localPosition = Vector2.zero;
