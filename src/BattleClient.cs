@@ -24,7 +24,7 @@ public class BattleClient : MonoSingleton<BattleClient>
 
     [HideInInspector]
     public int Ping;
-    public Action<string> mPingShowPrividor;
+    public Action<string> mPingShowProvider;
 
     public bool Connected
     {
@@ -190,8 +190,8 @@ public class BattleClient : MonoSingleton<BattleClient>
             Packer.UnpackMsg(bmsg, d);
 
             Ping = (int)(System.DateTime.Now.Subtract(dt).TotalMilliseconds - d.SendTime);
-            if (null != mPingShowPrividor)
-                mPingShowPrividor(string.Format("Ping {0}ms", Ping));
+            if (null != mPingShowProvider)
+                mPingShowProvider(string.Format("Ping {0}ms", Ping));
         };
 
 
@@ -205,10 +205,10 @@ public class BattleClient : MonoSingleton<BattleClient>
                 SendTime = (long)System.DateTime.Now.Subtract(dt).TotalMilliseconds
             };
 
-            byte[] bkl = Packer.PackMsg(p, MsgType.ThePing);
+            byte[] packed = Packer.PackMsg(p, MsgType.ThePing);
 
             if (Connected && null != mClient)
-                mClient.Send(bkl);
+                mClient.Send(packed);
         }
     }
 
@@ -249,8 +249,7 @@ public class BattleClient : MonoSingleton<BattleClient>
          {
              if (mClient != null)
              {
-                 byte[] bkl = Packer.PackMsg(req, MsgType.TheBattleLoginInR);
-                 mClient.Send(bkl);
+                 mClient.Send(Packer.PackMsg(req, MsgType.TheBattleLoginInR));
              }
          }
          , action);
@@ -262,8 +261,7 @@ public class BattleClient : MonoSingleton<BattleClient>
     {
         if (null != mClient)
         {
-            byte[] bkl = Packer.PackMsg(msg, t);
-            mClient.Send(bkl);
+            mClient.Send(Packer.PackMsg(msg, t));
         }
     }
 }

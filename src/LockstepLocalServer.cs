@@ -48,10 +48,10 @@ public class LockstepLocalServer : MonoSingleton<LockstepLocalServer>
 
         foreach (var item in players)
         {
-            ServerPlayer ap = new ServerPlayer();
-            ap.Init(item);
+            ServerPlayer serverPlayer = new ServerPlayer();
+            serverPlayer.Init(item);
             // UnitIDs must be unique across players; Dictionary.Add throws on a duplicate.
-            mServerPlayers.Add(item.UnitID, ap);
+            mServerPlayers.Add(item.UnitID, serverPlayer);
         }
     }
 
@@ -64,8 +64,7 @@ public class LockstepLocalServer : MonoSingleton<LockstepLocalServer>
     {
         // The message is packed and handed straight to the local battle client instead of being
         // sent over a network.
-        var res = Packer.PackMsg(msg, t);
-        BattleClient.instance.OnMsgReceiveDo(res);
+        BattleClient.instance.OnMsgReceiveDo(Packer.PackMsg(msg, t));
     }
 
     void OnCloseR(Battle_CloseR msg)
@@ -112,8 +111,7 @@ public class LockstepLocalServer : MonoSingleton<LockstepLocalServer>
 
         foreach (var item in mServerPlayers)
         {
-            Battle_Action act = item.Value.MakeAction(mLockFrame);
-            res.Actions.Add(act);
+            res.Actions.Add(item.Value.MakeAction(mLockFrame));
         }
         return res;
     }
@@ -139,7 +137,6 @@ public class LockstepLocalServer : MonoSingleton<LockstepLocalServer>
     {
         // The frame number is advanced before building, so the first broadcast frame is 1.
         mLockFrame++;
-        var res = MakeActions();
-        Broadcast<Battle_Actions>(res, MsgType.TheBattleActions);
+        Broadcast<Battle_Actions>(MakeActions(), MsgType.TheBattleActions);
     }
 }

@@ -39,7 +39,7 @@ public class ConnectionTests
             bool ended = false, lost = false;
             string shown = null;
             bc.OnDisconnected = () => lost = true;
-            bc.mPingShowPrividor = s => shown = s;
+            bc.mPingShowProvider = s => shown = s;
 
             bc.StartCoroutine(Then(bc.Connect("127.0.0.1", (short)server.Port), () => ended = true));
             StepUntil(() => ended, server);
