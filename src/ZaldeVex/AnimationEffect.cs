@@ -79,13 +79,13 @@ public class AnimationEffect :MonoBehaviour
                    // and y.
                    float x = Random.Range(-1f, 1f);
                    float y = Random.Range(-1f, 1f);
-                   Vector3 tmpVector3_Old = new Vector3(startingPosition.position.x + x, startingPosition.position.y + y, startingPosition.position.z);
+                   Vector3 scatterPosition = new Vector3(startingPosition.position.x + x, startingPosition.position.y + y, startingPosition.position.z);
                    //优化算法使用
                    GameObject oneCoin = GameObjPool.instance.Pool("PoolGo/" + coinPath, startingPosition.position, parent);
                    // Every spawned coin is also recorded in mLiGoDust.
                    mLiGoDust.Add(oneCoin);
                    
-                   oneCoin.transform.DOMove(tmpVector3_Old, 0.8f).OnComplete(() =>
+                   oneCoin.transform.DOMove(scatterPosition, 0.8f).OnComplete(() =>
                    {
                        // The target position is read when the scatter ends, so a moving counter is
                        // still hit; the flight is 0.1s delay plus 0.5s.
@@ -118,13 +118,13 @@ public class AnimationEffect :MonoBehaviour
                 // Scatter only upward (0 to 1), then each coin drops 1 unit below its scatter
                 // point.
                 float y = Random.Range(0f, 1f);
-                Vector3 tmpVector3_Old = new Vector3(startingPosition.position.x + x, startingPosition.position.y + y, startingPosition.position.z);
-                Vector3 endPosition = new Vector3(tmpVector3_Old.x, tmpVector3_Old.y - 1, tmpVector3_Old.z);
+                Vector3 scatterPosition = new Vector3(startingPosition.position.x + x, startingPosition.position.y + y, startingPosition.position.z);
+                Vector3 endPosition = new Vector3(scatterPosition.x, scatterPosition.y - 1, scatterPosition.z);
                 //优化算法使用
                 GameObject oneCoin = GameObjPool.instance.Pool("PoolGo/" + coinPath, startingPosition.position, parent);
                 mLiGoDust.Add(oneCoin);
 
-                oneCoin.transform.DOMove(tmpVector3_Old, 0.8f).OnComplete(() =>
+                oneCoin.transform.DOMove(scatterPosition, 0.8f).OnComplete(() =>
                 {
                     oneCoin.transform.DOMove(endPosition, 0.5f).SetDelay(0.1f).OnComplete(() =>
                     {
@@ -148,16 +148,16 @@ public class AnimationEffect :MonoBehaviour
 		// rather than drifting.
 		float lvCurX = levelUp.sizeDelta.x;
 		float lvCurY = levelUp.sizeDelta.y;
-		float lvEndSizeY_00 = levelUp.sizeDelta.y - 3;
-		float lvEndSizeX_11 = levelUp.sizeDelta.x - 10;
-		float lvEndSizeY_11 = levelUp.sizeDelta.y + 5;
+		float squashY = levelUp.sizeDelta.y - 3;
+		float stretchX = levelUp.sizeDelta.x - 10;
+		float stretchY = levelUp.sizeDelta.y + 5;
 		Sequence sequ = DOTween.Sequence();
 		// The badge squashes 3 in height, then stretches to width-10 and height+5 while rising 6,
 		// then settles back to its original size.
 		sequ.PrependInterval(1).
-			Insert(0, DOTween.To(() => lvCurY, y => levelUp.sizeDelta = new Vector2(lvCurX, y), lvEndSizeY_00,0.2f)).
+			Insert(0, DOTween.To(() => lvCurY, y => levelUp.sizeDelta = new Vector2(lvCurX, y), squashY,0.2f)).
             Insert(0.2f, levelUp.DOLocalMove(levelUp.localPosition + Vector3.up * 6, 0.3f)).
-			Insert(0.2f, DOTween.To(() => levelUp.sizeDelta, z => levelUp.sizeDelta = z, new Vector2(lvEndSizeX_11, lvEndSizeY_11), 0.3f)).
+			Insert(0.2f, DOTween.To(() => levelUp.sizeDelta, z => levelUp.sizeDelta = z, new Vector2(stretchX, stretchY), 0.3f)).
             Insert(0.5f, levelUp.DOLocalMove(levelUp.localPosition + Vector3.down * 1.5f, 0.3f)).
             Insert(0.5f, DOTween.To(() => levelUp.sizeDelta, z => levelUp.sizeDelta = z, new Vector2(lvCurX, lvCurY),0.3f));
 		// Loops forever; the caller owns the returned sequence and must kill it.
@@ -169,14 +169,14 @@ public class AnimationEffect :MonoBehaviour
     {
         float lvCurX = levelUp.sizeDelta.x;
         float lvCurY = levelUp.sizeDelta.y;
-        float lvEndSizeY_00 = levelUp.sizeDelta.y - 3;
-        float lvEndSizeX_11 = levelUp.sizeDelta.x - 10;
-        float lvEndSizeY_11 = levelUp.sizeDelta.y + 5;
+        float squashY = levelUp.sizeDelta.y - 3;
+        float stretchX = levelUp.sizeDelta.x - 10;
+        float stretchY = levelUp.sizeDelta.y + 5;
         Sequence sequ = DOTween.Sequence();
         sequ.PrependInterval(1).
-            Insert(0, DOTween.To(() => lvCurY, y => levelUp.sizeDelta = new Vector2(lvCurX, y), lvEndSizeY_00, 0.2f)).
+            Insert(0, DOTween.To(() => lvCurY, y => levelUp.sizeDelta = new Vector2(lvCurX, y), squashY, 0.2f)).
             Insert(0.2f, levelUp.DOLocalMove(levelUp.localPosition + Vector3.down * 6, 0.3f)).
-            Insert(0.2f, DOTween.To(() => levelUp.sizeDelta, z => levelUp.sizeDelta = z, new Vector2(lvEndSizeX_11, lvEndSizeY_11), 0.3f)).
+            Insert(0.2f, DOTween.To(() => levelUp.sizeDelta, z => levelUp.sizeDelta = z, new Vector2(stretchX, stretchY), 0.3f)).
             Insert(0.5f, levelUp.DOLocalMove(levelUp.localPosition + Vector3.up * 1.5f, 0.3f)).
             Insert(0.5f, DOTween.To(() => levelUp.sizeDelta, z => levelUp.sizeDelta = z, new Vector2(lvCurX, lvCurY), 0.3f));
         sequ.SetLoops(-1, LoopType.Restart);
@@ -277,17 +277,17 @@ public class AnimationEffect :MonoBehaviour
     private static Dictionary<int, string> mDicTips = new Dictionary<int, string>();
     private static Dictionary<int, Sequence> mDicTipsSequence = new Dictionary<int, Sequence>();
     private static Dictionary<int, GameObject> mDicTipsGO = new Dictionary<int, GameObject>();
-    private static int z = 0;
+    private static int mTipsKey = 0;
     /// <summary>
     /// 播放TipsAnim
     /// </summary>
     public static Transform AnimationShowTips(string str, string coinPath=null)
 	{
-		// z only grows, so each tip gets its own key in the three dictionaries.
-		z++;
+		// mTipsKey only grows, so each tip gets its own key in the three dictionaries.
+		mTipsKey++;
         if (mDicTips.Count>0)
         {
-            List<int> tmpSaveAll = new List<int>();
+            List<int> keysToRemove = new List<int>();
             foreach (KeyValuePair<int, string> kvp in mDicTips)
             {
                 // A tip with the same text is stopped and pooled at once, so repeated messages
@@ -297,27 +297,24 @@ public class AnimationEffect :MonoBehaviour
                     mDicTipsSequence[kvp.Key].Kill();
                     GameObjPool.instance.Push(mDicTipsGO[kvp.Key]);
                     mDicTipsSequence.Remove(kvp.Key);
-                    tmpSaveAll.Add(kvp.Key);
+                    keysToRemove.Add(kvp.Key);
                 }
 
             }
             // Keys are removed after the loop because a dictionary cannot be changed while it is
             // being enumerated.
-            for (int i = 0; i < tmpSaveAll.Count; i++)
+            for (int i = 0; i < keysToRemove.Count; i++)
             {
-                mDicTips.Remove(tmpSaveAll[i]);
-                tmpSaveAll.RemoveAt(i);
+                mDicTips.Remove(keysToRemove[i]);
+                keysToRemove.RemoveAt(i);
             }
 
         }
-        Transform tr = tips(z,str, coinPath);
-         
-        return tr;
+        return tips(mTipsKey,str, coinPath);
     }
 
-    private static Transform tips(int z ,string str, string coinpath)
+    private static Transform tips(int order ,string str, string coinpath)
     {
-        int order = z;
         mDicTips.Add(order, str);
         GameObject tipsGb;
         // Falls back to the battle canvas when the main canvas is not in the scene.
