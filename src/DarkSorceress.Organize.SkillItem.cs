@@ -54,8 +54,8 @@ public class XNewSkillItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandl
 
 	public void RefreshInterfaceInfo(XRole.SkillData skillData, int needLv, bool isLock,Item item)
 	{
-		int skillLx 		= skillData.mItem.Nums;
-		int skillLx2 	    = XRole.instance.GetItemUpgradePartNum(TItemType.Eskill,skillData.mItem.Id);
+		int ownedParts      = skillData.mItem.Nums;
+		int neededParts     = XRole.instance.GetItemUpgradePartNum(TItemType.Eskill,skillData.mItem.Id);
 		int quality         = (int)skillData.mItem.Quality;
 		skill.Types.Record skillRecord = XRole._GetSkillRecordById( skillData.mItem.Id );
 
@@ -67,7 +67,7 @@ public class XNewSkillItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandl
 			CloseLvAnimation();
 
 			// Full when owned pieces reach the required count, e.g. 12/10 fills past 1.
-			if (skillLx >= skillLx2)
+			if (ownedParts >= neededParts)
 			{
 				mImaArrow.sprite = Resources.Load<Sprite>("Images/MainImage/card_canLevelUp");
 				mImaSlider.sprite = Resources.Load<Sprite>("Images/MainImage/card_canSlider");
@@ -86,9 +86,9 @@ public class XNewSkillItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandl
 				mBoolIsOpenAnimation = true;
 			}
 
-			mSliderText.text     = skillLx + "/" + skillLx2;
+			mSliderText.text     = ownedParts + "/" + neededParts;
 			// A required count of 0 gives a float division by zero rather than an exception.
-			mSlider.fillAmount   = ((float)skillLx * 1f / (float)skillLx2 * 1f);
+			mSlider.fillAmount   = (float)ownedParts / neededParts;
 
 			if( mBoStartEnd )
 			{
@@ -103,9 +103,9 @@ public class XNewSkillItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandl
 			mImPromptAdvanced.transform.localPosition = mVePromptAdvanecd;
 			// Quality 3 is the top; the prompt shows the next quality's arrow, e.g. quality 1
 			// loads card_ArrowDown2.
-			if ( skillData.mItem.Level >= skillData.mUpgradeRecord.AdvanceNeedLevel && quality < 3 )
+			if ( skillData.mItem.Level >= skillData.mUpgradeRecord.AdvanceNeedLevel && quality < (int)TItemQuality.QualityLegend )
 			{
-				mImPromptAdvanced.sprite = Resources.Load<Sprite>("Images/MainImage/card_ArrowDown"+((int)skillData.mItem.Quality+1));
+				mImPromptAdvanced.sprite = Resources.Load<Sprite>("Images/MainImage/card_ArrowDown"+(quality+1));
 				mImPromptAdvanced.gameObject.SetActive(true);
 			}else{
 				mImPromptAdvanced.gameObject.SetActive(false);
@@ -114,13 +114,13 @@ public class XNewSkillItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandl
 			int ownGem = 0 , needGem = skillData.mUpgradeRecord.AdvanceGemNum;
 			// Gem type follows quality; at quality 3 ownGem stays 0 and the quality check already
 			// blocks advancement.
-			switch( (int)skillData.mItem.Quality )
+			switch( skillData.mItem.Quality )
 			{
-				case 0: ownGem = XRole.instance.RoleInfo.RareGem;break;
-				case 1: ownGem = XRole.instance.RoleInfo.EpicGem;break;
-				case 2: ownGem = XRole.instance.RoleInfo.LegendGem;break;
+				case TItemQuality.QualityCommon: ownGem = XRole.instance.RoleInfo.RareGem;break;
+				case TItemQuality.QualityRare: ownGem = XRole.instance.RoleInfo.EpicGem;break;
+				case TItemQuality.QualityEpic: ownGem = XRole.instance.RoleInfo.LegendGem;break;
 			}
-			if ( skillData.mItem.Level >= skillData.mUpgradeRecord.AdvanceNeedLevel && ownGem >= needGem && quality < 3 )
+			if ( skillData.mItem.Level >= skillData.mUpgradeRecord.AdvanceNeedLevel && ownGem >= needGem && quality < (int)TItemQuality.QualityLegend )
 			{
 				OnDataChangedForAdvanced();
 			}
@@ -147,7 +147,7 @@ public class XNewSkillItem : MonoBehaviour, IPointerDownHandler, IPointerUpHandl
 			mTwPromptAdv.Kill(false);
 			mImPromptAdvanced.gameObject.SetActive(false);
 			this.CloseLvAnimation();
-			mSliderText.text          = "0/" + skillLx2;
+			mSliderText.text          = "0/" + neededParts;
 			mSlider.fillAmount        = 0f;
 			mLv.text                  = string.Format(Translator.Instance.GetText("LEVEL_N"),1);
 			this.Locked(skillRecord.Name, needLv);
