@@ -328,9 +328,9 @@ public class BattleEndPopUIForm : MonoBehaviour
         // of 100 gives 0.8.
         int cup = info.HeroInfo.Trophy;
         int cupSum = info.HeroInfo.Trophy + a.LootInfo.TrophyDelta;
-        int lv = (int)XRole.instance.GetHeroTrophyLevel(cupSum);
-        int oldNeedTro = CfgMgr.GetRecordById(CfgMgr.GetTable<hero_trophy>(), (int)XRole.instance.GetHeroTrophyLevel(info.HeroInfo.Trophy)).MaxTrophy;
-        int needTro = CfgMgr.GetRecordById(CfgMgr.GetTable<hero_trophy>(), (int)lv).MaxTrophy;
+        int lv = XRole.instance.GetHeroTrophyLevel(cupSum);
+        int oldNeedTro = CfgMgr.GetRecordById(CfgMgr.GetTable<hero_trophy>(), XRole.instance.GetHeroTrophyLevel(info.HeroInfo.Trophy)).MaxTrophy;
+        int needTro = CfgMgr.GetRecordById(CfgMgr.GetTable<hero_trophy>(), lv).MaxTrophy;
         mTorphyLevel.text = lv.ToString();
         mTrophySliderText.text = string.Format("{0}/{1}", cupSum, needTro);//slider Text
         mTrophySlider.fillAmount = cup / (float)oldNeedTro;
@@ -362,15 +362,15 @@ public class BattleEndPopUIForm : MonoBehaviour
         });
         //经验动画
         int allExp = XRole.instance.RoleInfo.Exp;
-        int currLevel, beforeExp, needExp;
-        XRole.instance.CalLevelAndExp(allExp, out currLevel, out beforeExp, out needExp);
+        int insideExp, levelNeedExp, missingExp;
+        XRole.instance.CalLevelAndExp(allExp, out insideExp, out levelNeedExp, out missingExp);
         int allAddExp = XRole.instance.RoleInfo.Exp + a.LootInfo.ExpDelta;
-        int afterCurrentLevel, afterBeforeExp, afterNeedExp;
-        XRole.instance.CalLevelAndExp(allAddExp, out afterCurrentLevel, out afterBeforeExp, out afterNeedExp);
+        int afterInsideExp, afterLevelNeedExp, afterMissingExp;
+        XRole.instance.CalLevelAndExp(allAddExp, out afterInsideExp, out afterLevelNeedExp, out afterMissingExp);
 
         // This formats the template set in Awake, so it only works once per enable.
-        mSliderText.text = string.Format(mSliderText.text, afterCurrentLevel, afterBeforeExp);
-        mSliderFoward.fillAmount = (float)currLevel / beforeExp;
+        mSliderText.text = string.Format(mSliderText.text, afterInsideExp, afterLevelNeedExp);
+        mSliderFoward.fillAmount = (float)insideExp / levelNeedExp;
         //计算进度
         vp_Timer.In(1.8f, delegate () //经验slider动画
         {
@@ -390,10 +390,10 @@ public class BattleEndPopUIForm : MonoBehaviour
             mDustCon.gameObject.SetActive(true);
 
             AudioController.Play("Sfx_closeButton");
-            int temp = ShowOneDustRewardUI(a);
-            // temp counts the reward rows that were shown. The total panel bounces only when at
-            // least one row exists.
-            if (temp == 0)
+            int shownRows = ShowOneDustRewardUI(a);
+            // shownRows counts the reward rows that were shown. The total panel bounces only when
+            // at least one row exists.
+            if (shownRows == 0)
             {
                 mDustConAll.gameObject.SetActive(true);
             }
@@ -430,34 +430,34 @@ public class BattleEndPopUIForm : MonoBehaviour
     /// <param name="a"></param>
     private int ShowOneDustRewardUI(Battle_EndMeA a)
     {
-        int temp = 0;
+        int shownRows = 0;
         if (a.LootInfo.NormalDustDelta >= 0)
         {
-            temp += 1;
+            shownRows += 1;
             SetRewardItem(0, a.LootInfo.NormalDustDelta);
         }
         if (a.LootInfo.BuffDustDeltaWin >= 0)
         {
-            temp += 1;
+            shownRows += 1;
             // The win row shows the win and MVP dust added together. The MVP tag is added to the
             // label only when the MVP part is positive.
             int alldust = a.LootInfo.BuffDustDeltaWin + a.LootInfo.BuffDustDeltaMVP;
-            System.Text.StringBuilder temVIcItemStringbuilder = new System.Text.StringBuilder();
-            temVIcItemStringbuilder.Append(Translator.Instance.GetText("VICTORY"));
+            System.Text.StringBuilder labelBuilder = new System.Text.StringBuilder();
+            labelBuilder.Append(Translator.Instance.GetText("VICTORY"));
             if (a.LootInfo.BuffDustDeltaMVP > 0)
             {
-                temVIcItemStringbuilder.Append(" | ");
-                temVIcItemStringbuilder.Append(Translator.Instance.GetText("MVP")); ;
+                labelBuilder.Append(" | ");
+                labelBuilder.Append(Translator.Instance.GetText("MVP"));
             }
-            mIsWinAndMVPLabel.text = temVIcItemStringbuilder.ToString();
+            mIsWinAndMVPLabel.text = labelBuilder.ToString();
             SetRewardItem(1, alldust);
         }
         if (a.LootInfo.BuffDustBonus >= 0)
         {
-            temp += 1;
+            shownRows += 1;
             SetRewardItem(2, a.LootInfo.BuffDustBonus);
         }
-        return temp;
+        return shownRows;
     }
     /// <summary>
     /// Each index is delayed by 0.15 s times the index, so the rows appear one after another. index
