@@ -8,10 +8,10 @@ public class NewBieSkillArrow : MonoBehaviour
 {
     void Awake()
     {
-        float a = transform.localEulerAngles.x - 35;
+        float targetX = transform.localEulerAngles.x - 35;
 
-        Vector3 b = new Vector3(a, transform.localEulerAngles.y, transform.localEulerAngles.z);
+        Vector3 targetAngles = new Vector3(targetX, transform.localEulerAngles.y, transform.localEulerAngles.z);
 
-        transform.DOLocalRotate(b, 0.5f).SetEase(Ease.InSine).SetLoops(-1, LoopType.Yoyo);
+        transform.DOLocalRotate(targetAngles, 0.5f).SetEase(Ease.InSine).SetLoops(-1, LoopType.Yoyo);
     }
 }

@@ -16,8 +16,8 @@ public class NewBiePop : MonoBehaviour
     private GameObject mImageDes;
     float mTimer = 0;
     float mCDTime = 6;
-    bool mBackLogin = false;
-    string mStr;
+    bool mAutoContinue = false;
+    string mNextFormat;
 
     System.Action mCallBack;
 
@@ -26,7 +26,7 @@ public class NewBiePop : MonoBehaviour
     void Awake()
     {
         // The translated NEXT label with a slot for the remaining seconds.
-        mStr = ZaldeVex.Translator.Instance.GetText("NEXT") + "({0})";
+        mNextFormat = ZaldeVex.Translator.Instance.GetText("NEXT") + "({0})";
 
         AnimationEffect.BtnDownUP(mBtnNext.transform.parent.gameObject);
 
@@ -54,9 +54,9 @@ public class NewBiePop : MonoBehaviour
     /// </summary>
     void Update()
     {
-        if (mBackLogin)
+        if (mAutoContinue)
         {
-            mBtnNext.text = string.Format(mStr, mCDTime.ToString());
+            mBtnNext.text = string.Format(mNextFormat, mCDTime.ToString());
             mTimer += Time.deltaTime;
 
             if (mTimer >= 1)
@@ -67,7 +67,7 @@ public class NewBiePop : MonoBehaviour
 
             if (mCDTime < 0)
             {
-                mBackLogin = false;
+                mAutoContinue = false;
                 BattleManager.instance.mPlayer.ClearSkillBUff();
                 GoContinue();
             }
@@ -93,7 +93,7 @@ public class NewBiePop : MonoBehaviour
             mBtnNext.transform.parent.gameObject.SetActive(true);
             mBtnNext.text = ZaldeVex.Translator.Instance.GetText(btnNext);
 
-            mBackLogin = isCanBack;
+            mAutoContinue = isCanBack;
             mCDTime = 6;
             mTimer = 0;
         }
@@ -114,7 +114,7 @@ public class NewBiePop : MonoBehaviour
         {
             if (mImageDes)
             {
-                mImageDes.gameObject.SetActive(false);
+                mImageDes.SetActive(false);
             }
             mDes.gameObject.SetActive(true);
         }
@@ -126,7 +126,7 @@ public class NewBiePop : MonoBehaviour
     /// </summary>
     void GoContinue()
     {
-        mBackLogin = false;
+        mAutoContinue = false;
         if (mCallBack != null)
         {
             mIsOpenUI = false;

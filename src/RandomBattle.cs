@@ -24,9 +24,9 @@ public class RandomBattle : MonoBehaviour
 
     public int mBatllePatternCount = 4;
 
-    bool mStarRoll = false;
+    bool mStartRoll = false;
 
-    int mMapIndex;
+    int mModeIndex;
 
     float mRollFrequency = 1.2f;
 
@@ -69,18 +69,18 @@ public class RandomBattle : MonoBehaviour
 
     public void InitBattleType(Msg.TBattleMode battleMode)
     {
-        mMapIndex = (int)battleMode;
-        mStarRoll = true;
+        mModeIndex = (int)battleMode;
+        mStartRoll = true;
 
-        mRollLabel[0].text = Translator.Instance.GetText(mDesStr[mMapIndex][0]);
-        mRollLabel[1].text = Translator.Instance.GetText(mDesStr[mMapIndex][0]);
+        mRollLabel[0].text = Translator.Instance.GetText(mDesStr[mModeIndex][0]);
+        mRollLabel[1].text = Translator.Instance.GetText(mDesStr[mModeIndex][0]);
 
         // The icon index wraps every three modes, for example mode 4 uses sprite 1.
-        mRollIcon[0].sprite = mBattleSpriteIcon[mMapIndex % 3];
-        mRollIcon[1].sprite = mBattleSpriteIcon[mMapIndex % 3];
+        mRollIcon[0].sprite = mBattleSpriteIcon[mModeIndex % 3];
+        mRollIcon[1].sprite = mBattleSpriteIcon[mModeIndex % 3];
 
-        mTittle.text = Translator.Instance.GetText(mDesStr[mMapIndex][1]);
-        mDes.text = Translator.Instance.GetText(mDesStr[mMapIndex][1]);
+        mTittle.text = Translator.Instance.GetText(mDesStr[mModeIndex][1]);
+        mDes.text = Translator.Instance.GetText(mDesStr[mModeIndex][1]);
     }
 
     void FixedUpdate()

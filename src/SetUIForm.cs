@@ -89,12 +89,12 @@ public class SetUIForm : BaseUIForm
         //找出地图上的所有草
         mGrassParent = GameObject.Find("GridParent").gameObject;
         // Finds grass the same way, by a case-insensitive "grass" prefix under GridParent.
-        Transform[] zarr = mGrassParent.transform.GetComponentsInChildren<Transform>();
-        for (int i = 0; i < zarr.Length; i++)
+        Transform[] gridChildren = mGrassParent.transform.GetComponentsInChildren<Transform>();
+        for (int i = 0; i < gridChildren.Length; i++)
         {
-            if (zarr[i].name.Length >= 5 && zarr[i].name.Substring(0, 5).ToLower() == "grass")
+            if (gridChildren[i].name.Length >= 5 && gridChildren[i].name.Substring(0, 5).ToLower() == "grass")
             {
-                mGrassList.Add(zarr[i]);
+                mGrassList.Add(gridChildren[i]);
             }
         }
 
@@ -279,16 +279,16 @@ public class SetUIForm : BaseUIForm
     void SetPlayer(bool isOpen)
     {
         // Acts on the players returned at tap time; players added later are not hidden.
-        Player[] mPlayer = BattleManager.instance.GetPlayers();
+        Player[] players = BattleManager.instance.GetPlayers();
         if (isOpen)
         {
             //开
             mPlayerFoward.transform.localPosition = mPlayerLockFowarPos;
             mPlayerText.text = "开";
             mIsOpenPlayer = 0;
-            for (int i = 0; i < mPlayer.Length; i++)
+            for (int i = 0; i < players.Length; i++)
             {
-                mPlayer[i].gameObject.SetActive(true);
+                players[i].gameObject.SetActive(true);
             }
         }
         else
@@ -297,9 +297,9 @@ public class SetUIForm : BaseUIForm
             mPlayerFoward.transform.localPosition = new Vector3(mPlayerLockFowarPos.x - mLockTargetFowardWidth, mPlayerLockFowarPos.y, mPlayerLockFowarPos.z);
             mPlayerText.text = "关";
             mIsOpenPlayer = 1;
-            for (int i = 0; i < mPlayer.Length; i++)
+            for (int i = 0; i < players.Length; i++)
             {
-                mPlayer[i].gameObject.SetActive(false);
+                players[i].gameObject.SetActive(false);
             }
         }
     }

@@ -42,7 +42,7 @@ namespace Lockstep
             long fz = FixedMath.ToInt(z);
             // Example: Height 50, cell (3,7), layer 2 gives (150000+70)*1000+2 = 150070002,
             // ordering by x, then z, then layer.
-            return (((fx * (long)GridManager.Height *1000) + (fz *  10)) * 1000 ) + InternalBody.Layer;
+            return (((fx * GridManager.Height *1000) + (fz *  10)) * 1000 ) + InternalBody.Layer;
         }
 
         void OnDestroy()
