@@ -50,7 +50,7 @@ public class TestLoad : MonoSingleton<TestLoad> {
             // The tween starts from starNum's value at click time and ends at addCount, so a click
             // during a running tween restarts from the last completed total rather than the
             // current bar position.
-            DOTween.To(() => starNum, x => mImages.fillAmount = (float)x / (float)endNum, addCount, 2).OnComplete(() =>
+            DOTween.To(() => starNum, x => mImages.fillAmount = (float)x / endNum, addCount, 2).OnComplete(() =>
             {
                 // starNum only advances when a tween finishes, so overlapping tweens each run
                 // against the same start value.
